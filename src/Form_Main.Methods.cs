@@ -326,7 +326,7 @@ namespace Welvevia
                 checkBoxPanel.Visible = true;
 
                 typBlankietuTextBox.Text = Konfiguracja.GetBlankietOpis( Konfiguracja.BlankietFromString( cells[ "rodzaj" ].Value.ToString() ) ,
-                                                                         bOnlyShortName: true );
+                                                                         skrocony: true );
                 daneArchiwalneCheckBox.CheckState = ( Convert.ToBoolean( cells[ "archiwalna" ].Value ) ) ?
                                                     CheckState.Checked :
                                                     CheckState.Unchecked;

@@ -227,10 +227,10 @@ namespace Welvevia
             // null.
             mainGridViews = new DataGridView[] { osobyDataGridView, legitymacjeDataGridView, hologramyDataGridView };
 
-            SwitchIndywidualPersonControls();
+            SwitchIndywidualPersonControls(null);
 
             //wszystkie kontrolki ogólne nie edtycji/dodawania osoby
-            SwitchIndywidualLegitControls();
+            SwitchIndywidualLegitControls(null);
 
             // Runs in both paths so licence limits apply whether or not start-up succeeded.
             DisableControlsByLicence();
@@ -247,8 +247,8 @@ namespace Welvevia
             // menu.
             if (!Konfiguracja.getBool("nie sprawdzaj aktualizacji przy starcie"))
             {
-                FormAktualizuj FormAktualizuj = new FormAktualizuj();
-                if (FormAktualizuj.GetUpdateInfo() == true)
+                FormAktualizuj formAktualizuj = new FormAktualizuj();
+                if (formAktualizuj.GetUpdateInfo() == true)
                     MessageBoxTimeoutInfo("Dostępna jest aktualizacja programu." + 
                         "\n Wybierz opcję 'Sprawdź aktualizacje' z menu 'Plik' żeby zaktualizować." , "Dostępna aktualizacja", 60);
                         

@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormActivation : Form_Base { public bool? nowaSzkola; } }

@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormAktualizuj : Form_Base { public bool GetUpdateInfo() { return false; } } }

@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormDyrektor : Form_Base { public FormDyrektor(bool? nowaSzkola) {} } }

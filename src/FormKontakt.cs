@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormKontakt : Form_Base { } }

@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormPredrukRewersow : Form_Base { public FormPredrukRewersow() {} public FormPredrukRewersow(bool x) {} } }

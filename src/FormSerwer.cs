@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormSerwer : Form_Base { } }

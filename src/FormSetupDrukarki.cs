@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormSetupDrukarki : Form_Base { } }

@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormSynchronizuj : Form_Base { } }

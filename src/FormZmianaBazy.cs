@@ -1,0 +1,1 @@
+namespace Welvevia { public class FormZmianaBazy : Form_Base { } }
