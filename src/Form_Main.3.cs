@@ -80,7 +80,7 @@ namespace Welvevia {
 			bool isRecznaSzerokosc = (System.Windows.Forms.DialogResult.Yes == MessageBox.Show(txt, "Konfiguracja", MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2));
 			recznaSzerokoscKolumn = isRecznaSzerokosc;
 			Konfiguracja.setval("Ręczna szerokość kolumn", isRecznaSzerokosc);
-			UstawKolumnyOsob(true);
+			if(connection != null) { UstawKolumnyOsob(true); }
 		}
 		private void legitymacjeDataGridView_Scroll(object sender, ScrollEventArgs e) {
 			// zablokuj przewijanie ponad wiersz tytułowy (ponad wiersz 0)
@@ -127,7 +127,7 @@ namespace Welvevia {
 			try {
 				// The connection is closed so the database files are not in use while they are
 				// copied.
-				if(connection.State == ConnectionState.Open) { connection.Close(); }
+				if(connection?.State == ConnectionState.Open) { connection.Close(); }
 				foreach(string f in Directory.GetFiles(data_base_dir, "*.db")) {
 					File.Copy(f, Path.Combine(Konfiguracja.ImgPath, Path.GetFileName(f)), true);
 				}
@@ -167,11 +167,11 @@ namespace Welvevia {
 			DialogOpen.Filter = @"Pliki kopii zapasowej Welvevia (*.kbk)|*.kbk"; DialogOpen.Title = saveTitle; DialogOpen.RestoreDirectory = true;
 			if(DialogOpen.ShowDialog() != DialogResult.OK) { return; }
 			var filename = DialogOpen.FileName;
-			if(connection.State == ConnectionState.Open) { connection.Close(); }
-			osobyAdapter.Dispose();
-			legitymacjeAdapter.Dispose();
-			hologramyAdapter.Dispose();
-			connection.Dispose();
+			if(connection?.State == ConnectionState.Open) { connection.Close(); }
+			osobyAdapter?.Dispose();
+			legitymacjeAdapter?.Dispose();
+			hologramyAdapter?.Dispose();
+			connection?.Dispose();
 			Cursor.Current = Cursors.WaitCursor;
 			Application.UseWaitCursor = true;
 			try {

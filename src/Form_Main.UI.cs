@@ -570,7 +570,7 @@ namespace Welvevia
             {
                 // Left and Right cycle focus through mainGridViews with wrap-around. With three
                 // grids, Right on the last gives index 3, which wraps to 0.
-                gridIndex = Array.IndexOf(mainGridViews, this.ActiveControl);
+                gridIndex = mainGridViews == null ? -1 : Array.IndexOf(mainGridViews, this.ActiveControl);
                 if (gridIndex >= 0)
                 {
                     gridIndex += e.KeyCode == Keys.Right ? 1 : -1;

@@ -407,6 +407,8 @@ namespace Welvevia
         //odswieżenie bazy i wszystkiego po niej
         private void ReloadOsobyFromDB()
         {
+            // Without a licence Load leaves no connection and nothing to reload.
+            if (connection == null) return;
             Cursor.Current = Cursors.WaitCursor;
             Application.UseWaitCursor = true;
 
