@@ -157,6 +157,15 @@ namespace Welvevia.Tests
                 f.DialogResult = result;
             });
 
+        /// <summary>The next open or save file dialog gets <paramref name="path"/> typed in and confirmed.</summary>
+        public static void AnswerFileDialog(string path) =>
+            Enqueue(f => f.GetType().Name == "DialogForm" && Get<object>(f, "owner") is FileDialog, f =>
+            {
+                var dialog = Get<FileDialog>(f, "owner");
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            });
+
         /// <summary>The text a message box shows.</summary>
         public static string MessageText(Form box)
         {
