@@ -105,19 +105,11 @@ namespace Welvevia.Tests
             return f;
         }
 
-        /// <summary>
-        /// Under Mono the file and folder dialogs are forms whose owner is the dialog: the file's full
-        /// path is typed and Open clicked, then the folder dialog (preset to the file's folder) is confirmed.
-        /// </summary>
+        /// <summary>The file typed into the file dialog, then the folder dialog (preset to the file's folder) confirmed.</summary>
         private static void AnswerFileDialogs(string file)
         {
-            TestApp.Answer<Form>(d =>
-            {
-                var dlg = TestApp.Get<CommonDialog>(d, "owner");
-                TestApp.Get<ComboBox>(dlg, "fileNameComboBox").Text = file;
-                TestApp.Click(TestApp.Get<Button>(dlg, "openSaveButton"));
-            });
-            TestApp.Answer<Form>(d => TestApp.Click(TestApp.Get<Button>(TestApp.Get<CommonDialog>(d, "owner"), "okButton")));
+            TestApp.AnswerFileDialog(file);
+            TestApp.Answer<Form>(d => TestApp.Click(TestApp.Get<Button>(TestApp.Get<FolderBrowserDialog>(d, "owner"), "okButton")));
         }
 
         private string Csv(params string[] lines)
