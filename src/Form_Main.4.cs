@@ -467,7 +467,7 @@ namespace Welvevia
                                     }
                                     cmd.Parameters.Clear();
                                     cmd.CommandText = "select partia, nr from blankiety b join pule_blankietow pb on b.pula_id = pb.id " +
-                                        " group by pb.partia, b.nr having count(1)>1";
+                                        " where b.wydany is null group by pb.partia, b.nr having count(1)>1";
                                     using (var dtr = cmd.ExecuteReader())
                                     {
                                         while (dtr.Read())

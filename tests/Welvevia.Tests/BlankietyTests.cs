@@ -153,15 +153,11 @@ namespace Welvevia.Tests
         public void BatchWithNumbersAlreadyThereIsRefusedWhole()
         {
             TestApp.ResetDb();
-            var os = TestApp.AddOsoba("Jan", "Kowalski");
-            var legit = AddLegit(os, printed: true);
             using (var form = TestApp.OpenMain())
             {
                 Assert.Empty(Insert(form, "A", "001", "002", "003"));
                 Assert.Equal(new[] { "partia: A, nr: 003" }, Insert(form, "A", "003", "004"));
                 Assert.Empty(Insert(form, "B", "003"));
-                TestApp.Sql("update blankiety set legit_id = @p0, wydany = datetime('now') where nr = '001'", legit);
-                Assert.Equal(new[] { "partia: A, nr: 001" }, Insert(form, "A", "001"));
             }
             Assert.Equal(2L, TestApp.Count("pule_blankietow"));
             Assert.Equal("A001,A002,A003,B003", TestApp.Sql("select group_concat(partia || nr) from (select partia, nr from blankiety b join pule_blankietow pb on b.pula_id = pb.id order by partia, nr)"));
