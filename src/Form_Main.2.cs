@@ -72,9 +72,10 @@ namespace Welvevia
             }
 
             // Checks whether the person still passes the current display filter, and null counts
-            // as no match. On no match, removing the grid row marks the DataRow Deleted, and
-            // AcceptChanges then drops it from the local table only, so no delete is pending for
-            // the database.
+            // as no match. On no match the DataRow is marked Deleted (Rows.Remove does not do it
+            // under Mono), and AcceptChanges then drops it from the local table only, so no delete
+            // is pending for the database. The current cell is cleared first: Mono moves it off a
+            // deleted row by stale indexes, and RowEnter then reads a row that is gone.
             var sqlMatch = DBOsobaMatchSqlFilter(osoba_id_edit);
             if (sqlMatch.HasValue && sqlMatch.Value)
             {
@@ -82,7 +83,8 @@ namespace Welvevia
             }
             else
             {
-                osobyDataGridView.Rows.Remove(dgvr);
+                osobyDataGridView.CurrentCell = null;
+                row.Delete();
                 row.AcceptChanges();
             }
             RefreshOsobaRelatedViews();
@@ -510,8 +512,11 @@ namespace Welvevia
             // database.
             row.AcceptChanges();
 
-            // lastAddedRow was set by osobyDataGridView_RowsAdded when rows.Add put the new row
-            // into the grid.
+            // Mono raises no RowsAdded for a row added to the bound table, so the new row is
+            // found by its id and coloured here; -1 only while the search text hides it.
+            lastAddedRow = osobyBinder.Find("osoba_id", row["osoba_id"]);
+            if (lastAddedRow < 0) { RefreshOsobaRelatedViews(); return; }
+            ColorOsoby(osobyDataGridView.Rows[lastAddedRow]);
             osobyDataGridView.CurrentCell = osobyDataGridView[0, lastAddedRow];
             osobyDataGridView.Rows[lastAddedRow].Selected = true;
 

@@ -339,7 +339,8 @@ namespace Welvevia
                 // Pending grid edits are pushed through the adapter, which runs cmd once per
                 // changed row. With no pending edits, cmd is run once directly. Both paths then
                 // accept all changes in the table.
-                if(finalDT.GetChanges() != null)
+                // The card table is null until one person has been shown; cmd then runs directly.
+                if(finalDT?.GetChanges() != null)
                 {
                     legitymacjeAdapter.Update(finalDT);
                 }
@@ -348,7 +349,7 @@ namespace Welvevia
                     legitymacjeAdapter.UpdateCommand.ExecuteNonQuery();
                 }
                 legitymacjeAdapter.UpdateCommand.CommandText = null;
-                finalDT.AcceptChanges();
+                finalDT?.AcceptChanges();
                 return true;
             }
             catch (Exception ex)

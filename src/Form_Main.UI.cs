@@ -258,7 +258,8 @@ namespace Welvevia
                 if(match!=null && (bool)match==true) {
                     ColorOsoby(row);
                 } else {
-                    osobyDataGridView.Rows.Remove(row);
+                    osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
+                    rowData.Delete();
                     rowData.AcceptChanges();
                 }
                 RefreshOsobaRelatedViews();
@@ -419,9 +420,11 @@ namespace Welvevia
             var s = osobyDataGridView.SelectedRows;
             int selected = Math.Max(s[0].Index - s.Count, s[s.Count - 1].Index - s.Count);
 
+            // Walks the snapshot s: under Mono a deleted row also clears the grid's selection. The
+            // current cell is cleared before a delete, as in edytujButton_Click.
             for (int i = osobyDataGridView.SelectedRows.Count - 1; i >= 0; i--)
             {
-                DataGridViewRow r = osobyDataGridView.SelectedRows[i];
+                DataGridViewRow r = s[i];
                 DataRow rw = ((DataRowView)r.DataBoundItem).Row;
                 string filename = rw["osoba_id"].ToString();
                 bool? matched = DBOsobaMatchSqlFilter(filename);
@@ -434,7 +437,8 @@ namespace Welvevia
                 else
                 {
                     toSort = true;
-                    osobyDataGridView.Rows.Remove(r);
+                    osobyDataGridView.CurrentCell = null;
+                    rw.Delete();
                     rw.AcceptChanges();
                 }
             }
@@ -522,11 +526,13 @@ namespace Welvevia
             // Computed before the rows are removed. Same formula as in the print handler.
             int selected = Math.Max(s[0].Index - s.Count, s[s.Count - 1].Index - s.Count);
 
-            // Grid rows are removed before the database delete, from the end, for the same index
-            // reason as at 151.
-            for (i = osobyDataGridView.SelectedRows.Count - 1; i >= 0; i--)
+            // The person rows are deleted before the database delete, through the snapshot s:
+            // under Mono Rows.Remove leaves a bound row in its table and a delete clears the selection.
+            // The current cell is cleared first, as in edytujButton_Click.
+            osobyDataGridView.CurrentCell = null;
+            for (i = s.Count - 1; i >= 0; i--)
             {
-                osobyDataGridView.Rows.Remove(osobyDataGridView.SelectedRows[i]);
+                ((DataRowView)s[i].DataBoundItem).Row.Delete();
             }
                 osobyBinder.EndEdit();
 

@@ -498,14 +498,15 @@ namespace Welvevia
                     foreach (DataGridViewColumn column in osobyDataGridView.Columns)
                     {
                         // Stored widths are read per column name with a grid prefix and applied to
-                        // every column, hidden ones too.
-                        column.Width = Konfiguracja.getInt("osobyGrid" + column.Name);
+                        // every column, hidden ones too. A missing width (-1) becomes the minimum,
+                        // as Mono throws below it.
+                        column.Width = Math.Max(column.MinimumWidth, Konfiguracja.getInt("osobyGrid" + column.Name));
                         column.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     }
                     // The "legitGrid" widths are restored only in manual mode and only on load.
                     foreach (DataGridViewColumn column in legitymacjeDataGridView.Columns)
                     {
-                        column.Width = Konfiguracja.getInt("legitGrid" + column.Name);
+                        column.Width = Math.Max(column.MinimumWidth, Konfiguracja.getInt("legitGrid" + column.Name));
                     }
 
                     //zmiana szerokości kolumn jest dozwlona

@@ -1,0 +1,285 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Welvevia.Tests
+{
+    public class OsobyTests
+    {
+        // ---- jobs, each through Form_Main's own handler
+
+        [Fact]
+        public void DodajInsertsSelectsAndColoursTheNewPerson()
+        {
+            Reset();
+            TestApp.AddOsoba("Jan", "Kowalski");
+            using (var form = TestApp.OpenMain())
+            {
+                TestApp.Answer<FormDodajOsobe>(f =>
+                {
+                    Fill(f, "Anna", "Nowak", "02345678901", new DateTime(2011, 3, 4));
+                    TestApp.Get<ComboBox>(f, "blankietComboBox").SelectedIndex = 0;
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                });
+                TestApp.Click(form, "dodajButton_Click");
+                TestApp.AssertAllAnswered();
+
+                var id = TestApp.Sql("select id from osoby where imie='Anna' and nazwisko='Nowak' and pesel='02345678901' and rodzaj='N' and data_urodz like '2011-03-04%' and archiwalna=0");
+                Assert.NotNull(id);
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+                var row = Assert.Single(grid.SelectedRows.Cast<DataGridViewRow>());
+                Assert.Equal(id, row.Cells["osoba_id"].Value);
+                Assert.Equal(Konfiguracja.GetColor(Kolor.Zdjecia), row.DefaultCellStyle.BackColor);
+            }
+        }
+
+        [Fact]
+        public void EdytujSavesTheChangesAndShowsAnArchivedPersonReadOnly()
+        {
+            Reset();
+            var id = TestApp.AddOsoba("Jan", "Kowalski");
+            var arch = TestApp.AddOsoba("Ewa", "Archiwalna", archiwalna: true);
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+
+                TestApp.Select(grid, "osoba_id", id);
+                TestApp.Answer<FormDodajOsobe>(f =>
+                {
+                    Assert.Equal("Kowalski", TestApp.Get<TextBox>(f, "nazwiskoTextBox").Text);
+                    Fill(f, "Janusz", "Kowal", "11111111111", new DateTime(2009, 12, 31));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                });
+                TestApp.Click(form, "edytujButton_Click");
+
+                TestApp.Select(grid, "osoba_id", arch);
+                TestApp.Answer<FormDodajOsobe>(f =>
+                {
+                    Assert.True(TestApp.Get<TextBox>(f, "nazwiskoTextBox").ReadOnly);
+                    Assert.False(TestApp.Get<Control>(f, "okButton").Visible);
+                    TestApp.Click(TestApp.Get<Control>(f, "anulujButton"));
+                });
+                TestApp.Click(form, "edytujButton_Click");
+                TestApp.AssertAllAnswered();
+
+                Assert.Equal(1L, TestApp.Count("osoby", "id=@p0 and imie='Janusz' and nazwisko='Kowal' and pesel='11111111111' and rodzaj='U1' and data_urodz='2009-12-31'", id));
+                Assert.Equal("Kowal", Row(grid, id).Cells["Nazwisko"].Value);
+            }
+        }
+
+        [Fact]
+        public void ZdjecieSavesANewJpegShowsItAndDeletesTheOldFile()
+        {
+            Reset();
+            File.WriteAllBytes(Path.Combine(Konfiguracja.ImgPath, "stare.jpg"), Jpeg());
+            var id = TestApp.AddOsoba("Jan", "Kowalski", zdjecie: "stare.jpg");
+            string src = Path.Combine(Path.GetTempPath(), "osoby-test.png");
+            using (var bmp = new Bitmap(30, 40)) bmp.Save(src, ImageFormat.Png);
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+
+                TestApp.Select(grid, "osoba_id", id);
+                TestApp.Answer<FormZdjecie>(f =>
+                {
+                    Assert.NotNull(TestApp.Get<PictureBox>(f, "zdjeciePictureBox").Image);
+                    TestApp.Get<TextBox>(f, "plikTextBox").Text = src;
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                });
+                TestApp.Click(form, "zdjecieButton_Click");
+                TestApp.AssertAllAnswered();
+
+                var nowe = (string)TestApp.Sql("select zdjecie from osoby where id=@p0", id);
+                Assert.NotEqual("stare.jpg", nowe);
+                Assert.False(File.Exists(Path.Combine(Konfiguracja.ImgPath, "stare.jpg")));
+                using (var img = Image.FromFile(Path.Combine(Konfiguracja.ImgPath, nowe)))
+                    Assert.Equal(ImageFormat.Jpeg, img.RawFormat);
+                Assert.NotNull(TestApp.Get<PictureBox>(form, "zdjeciePictureBox").Image);
+            }
+        }
+
+        [Fact]
+        public void ArchiwizujArchivesTheSelectedAndRemovesTheirPhotos()
+        {
+            Reset();
+            var ids = new[] { TestApp.AddOsoba("Jan", "Kowalski", zdjecie: "a.jpg"), TestApp.AddOsoba("Anna", "Nowak", zdjecie: "b.jpg") };
+            var inny = TestApp.AddOsoba("Piotr", "Inny", zdjecie: "c.jpg");
+            foreach (var id in ids)
+            {
+                TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values ('1/2024', @p0)", id);
+                TestApp.Sql("insert into legitymacje_details (legit_id, zdjecie) values ((select max(id) from legitymacje), @p0)", "l" + id + ".jpg");
+            }
+            foreach (var f in new[] { "a.jpg", "b.jpg", "c.jpg", "l" + ids[0] + ".jpg", "l" + ids[1] + ".jpg" })
+                File.WriteAllBytes(Path.Combine(Konfiguracja.ImgPath, f), Jpeg());
+            // the archived leave a grid filtered to active persons
+            Konfiguracja.setval("filtr osoby datagrid", " AND o.archiwalna = FALSE");
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+
+                TestApp.Select(grid, "osoba_id", ids[0], ids[1]);
+                TestApp.AnswerMessageBox(DialogResult.Yes);
+                TestApp.Click(form, "archiwizujButton_Click");
+                TestApp.AssertAllAnswered();
+
+                Assert.Equal(2L, TestApp.Count("osoby", "archiwalna and zdjecie is null and id in (@p0, @p1)", ids[0], ids[1]));
+                Assert.Equal(0L, TestApp.Count("legitymacje_details", "zdjecie is not null"));
+                Assert.Equal(new[] { "c.jpg" }, Directory.GetFiles(Konfiguracja.ImgPath).Select(Path.GetFileName));
+                Assert.Equal(0L, TestApp.Count("osoby", "archiwalna and id=@p0", inny));
+                Assert.Equal(new object[] { inny }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+            }
+        }
+
+        [Fact]
+        public void UsunDeletesTheSelectedFromDatabaseAndGrid()
+        {
+            Reset();
+            var a = TestApp.AddOsoba("Jan", "Kowalski");
+            var b = TestApp.AddOsoba("Anna", "Nowak");
+            var c = TestApp.AddOsoba("Piotr", "Inny");
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+
+                TestApp.Select(grid, "osoba_id", a, c);
+                TestApp.AnswerMessageBox(DialogResult.Yes);
+                TestApp.Click(form, "usunOsobeButton_Click");
+                TestApp.AssertAllAnswered();
+
+                Assert.Equal(1L, TestApp.Count("osoby", "id=@p0", b));
+                Assert.Equal(1L, TestApp.Count("osoby"));
+                Assert.Equal(new object[] { b }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+            }
+        }
+
+        [Fact]
+        public void FiltrySavesTheFilterReloadsTheGridAndShowsTheSameChoicesAgain()
+        {
+            Reset();
+            var aktywna = TestApp.AddOsoba("Jan", "Kowalski");
+            TestApp.AddOsoba("Ewa", "Archiwalna", archiwalna: true);
+            using (var form = TestApp.OpenMain())
+            {
+                DataGridView grid;
+
+                TestApp.Answer<FormFiltry>(f =>
+                {
+                    TestApp.Get<CheckBox>(f, "daneArchiwalneCheckBox").CheckState = CheckState.Unchecked;
+                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
+                });
+                TestApp.Click(form, "filterButton_Click");
+                TestApp.Answer<FormFiltry>(f =>
+                {
+                    Assert.Equal(CheckState.Unchecked, TestApp.Get<CheckBox>(f, "daneArchiwalneCheckBox").CheckState);
+                    TestApp.Click(TestApp.Get<Control>(f, "cancelButton"));
+                });
+                TestApp.Click(form, "filterButton_Click");
+                TestApp.AssertAllAnswered();
+
+                Assert.Equal(" AND o.archiwalna = FALSE", Konfiguracja.getString("filtr osoby datagrid"));
+                grid = TestApp.Grid(form, "osobyDataGridView");
+                Assert.Equal(new object[] { aktywna }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+            }
+        }
+
+        [Fact]
+        public void SearchAsYouTypeAndSmartActionOnDoubleClickAndEnter()
+        {
+            Reset();
+            var kowalski = TestApp.AddOsoba("Jan", "Kowalski", pesel: "01234567890");
+            var nowak = TestApp.AddOsoba("Anna", "Nowak", pesel: "99887766554");
+            TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values ('12/2024', @p0)", nowak);
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+                var filter = TestApp.Get<TextBox>(form, "filterTextBox");
+
+                foreach (var (text, expected) in new[] { ("kowal", kowalski), ("9988", nowak), ("12/", nowak) })
+                {
+                    filter.Text = text;
+                    Assert.Equal(new object[] { expected }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+                }
+                filter.Text = "";
+                Assert.Equal(2, grid.Rows.Count);
+
+                // the person has no photo, so the smart action opens the photo dialog
+                TestApp.Select(grid, "osoba_id", kowalski);
+                TestApp.Call(form, "RefreshOsobaRelatedViews", -1);
+                // with a licence DisableControlsByLicence leaves the photo button as the person's state sets it
+                TestApp.Call(form, "SwitchIndywidualPersonControls", grid.SelectedRows[0].Cells, null, null);
+                TestApp.Answer<FormZdjecie>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
+                TestApp.Call(form, "osobyDataGridView_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, grid.SelectedRows[0].Index));
+                TestApp.Answer<FormZdjecie>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
+                TestApp.Call(form, "osobyDataGridView_KeyDown", grid, new KeyEventArgs(Keys.Return));
+                TestApp.AssertAllAnswered();
+            }
+        }
+
+        [Fact]
+        public void AutoSzerokoscKolumnSwitchesToRememberedWidths()
+        {
+            Reset();
+            TestApp.AddOsoba("Jan", "Kowalski");
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+                TestApp.AnswerMessageBox(DialogResult.Yes);
+                TestApp.Click(form, "autoSzerokośćKolumnToolStripMenuItem_Click");
+                TestApp.AssertAllAnswered();
+                Assert.True(Konfiguracja.getBool("Ręczna szerokość kolumn"));
+                Assert.True(grid.Columns["Nazwisko"].Resizable == DataGridViewTriState.True);
+
+                grid.Columns["Nazwisko"].Width = 155;
+                TestApp.Call(form, "Form_Main_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                using (var next = TestApp.OpenMain())
+                {
+                    // as FormMain_Load reads it on the next start
+                    TestApp.Set(next, "recznaSzerokoscKolumn", Konfiguracja.getBool("Ręczna szerokość kolumn"));
+                    TestApp.Call(next, "UstawKolumnyOsob", true);
+                    Assert.Equal(155, TestApp.Grid(next, "osobyDataGridView").Columns["Nazwisko"].Width);
+                }
+
+                TestApp.AnswerMessageBox(DialogResult.No);
+                TestApp.Click(form, "autoSzerokośćKolumnToolStripMenuItem_Click");
+                TestApp.AssertAllAnswered();
+                Assert.False(Konfiguracja.getBool("Ręczna szerokość kolumn"));
+                Assert.True(grid.Columns["Nazwisko"].Resizable == DataGridViewTriState.False);
+            }
+        }
+
+        // ---- helpers
+
+        private static void Reset()
+        {
+            Konfiguracja.setval("filtr osoby datagrid", (string)null);
+            Konfiguracja.setval("Ręczna szerokość kolumn", false);
+            TestApp.ResetDb();
+        }
+
+        private static DataGridViewRow Row(DataGridView grid, long id) =>
+            grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["osoba_id"].Value, id));
+
+        private static void Fill(FormDodajOsobe f, string imie, string nazwisko, string pesel, DateTime urodz)
+        {
+            TestApp.Get<TextBox>(f, "imieTextBox").Text = imie;
+            TestApp.Get<TextBox>(f, "nazwiskoTextBox").Text = nazwisko;
+            TestApp.Get<TextBox>(f, "peselTextBox").Text = pesel;
+            TestApp.Get<DateTimePicker>(f, "dataUrodzDateTimePicker").Value = urodz;
+        }
+
+        private static byte[] Jpeg()
+        {
+            using (var bmp = new Bitmap(4, 4))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
+        }
+    }
+}
