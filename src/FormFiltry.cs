@@ -206,7 +206,9 @@ namespace Welvevia
         {
             if (inFilters.Contains(filterText))
             {
-                if (inFilters.Contains(filterText + " IS NULL") 
+                // l.outsourcing_id is written the other way round (GeneratePositiveFilter), so its
+                // IS NULL means Unchecked.
+                if ((filterText != "l.outsourcing_id" && inFilters.Contains(filterText + " IS NULL"))
                     || (filterText == "l.outsourcing_id" && inFilters.Contains(filterText + " IS NOT NULL")))
                 {
                     box.CheckState = CheckState.Checked;

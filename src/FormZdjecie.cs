@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Welvevia
 {
     /// <summary>
-    /// Shows a person's photo and takes a new one from an image file, saved as a JPEG under a new
+    /// Shows a person's photo and takes a new one from an image file picked with an
+    /// OpenFileDialog, saved as a JPEG under a new
     /// random name in Konfiguracja.ImgPath. OK leaves that name in info, Abort the reason of a
     /// failure; Cancel changes nothing. The caller stores the name and deletes the old file.
     /// </summary>
@@ -15,11 +16,13 @@ namespace Welvevia
     {
         public string info;
 
+        // ścieżka wybranego pliku, null dopóki nic nie wybrano
+        private string plik;
+
         // ── Kontrolki wizualne ────────────────────────────────────────────────────
 
         private System.ComponentModel.IContainer components;
         private PictureBox zdjeciePictureBox;
-        private TextBox plikTextBox;
         private Button wybierzButton;
         private Label plikLabel;
         private ReaLTaiizor.Controls.HopeRoundButton okButton;
@@ -55,33 +58,30 @@ namespace Welvevia
 
         private void wybierzButton_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog plik = new OpenFileDialog())
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                plik.Multiselect = false;
-                plik.Title = "Wybierz plik ze zdjęciem";
-                plik.Filter = "Pliki graficzne (*.jpg;*.jpeg;*.png;*.bmp;*.gif)|*.jpg;*.jpeg;*.png;*.bmp;*.gif|" +
+                dialog.Multiselect = false;
+                dialog.Title = "Wybierz plik ze zdjęciem";
+                dialog.Filter = "Pliki graficzne (*.jpg;*.jpeg;*.png;*.bmp;*.gif)|*.jpg;*.jpeg;*.png;*.bmp;*.gif|" +
                     "Wszystkie pliki (*.*)|*.*";
-                if (plik.ShowDialog() == DialogResult.OK)
-                    plikTextBox.Text = plik.FileName;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                plik = dialog.FileName;
+                plikLabel.Text = plik;
+                PokazZdjecie(plik);
             }
-        }
-
-        private void plikTextBox_TextChanged(object sender, EventArgs e)
-        {
-            if (File.Exists(plikTextBox.Text))
-                PokazZdjecie(plikTextBox.Text);
         }
 
         private void okButton_Click(object sender, EventArgs e)
         {
-            if (plikTextBox.Text == "")
+            if (plik == null)
             {
                 MessageBox.Show("Nie wybrano pliku ze zdjęciem!", Text);
                 return;
             }
             try
             {
-                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(plikTextBox.Text))))
+                using (Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(plik))))
                 {
                     string nazwa = SOC.GetRandomFileName(28, "jpg", Konfiguracja.ImgPath);
                     img.Save(Path.Combine(Konfiguracja.ImgPath, nazwa), ImageFormat.Jpeg);
@@ -134,7 +134,6 @@ namespace Welvevia
         private void InitializeComponent()
         {
             zdjeciePictureBox = new PictureBox();
-            plikTextBox = new TextBox();
             wybierzButton = new Button();
             plikLabel = new Label();
             okButton = new ReaLTaiizor.Controls.HopeRoundButton();
@@ -154,28 +153,19 @@ namespace Welvevia
             //
             // plikLabel
             //
-            plikLabel.Font = new Font("Segoe UI", 12F);
+            plikLabel.Font = new Font("Segoe UI", 10F);
             plikLabel.Location = new Point(280, 20);
             plikLabel.Name = "plikLabel";
-            plikLabel.Size = new Size(300, 28);
-            plikLabel.Text = "Plik z nowym zdjęciem";
-            //
-            // plikTextBox
-            //
-            plikTextBox.Font = new Font("Segoe UI", 10F);
-            plikTextBox.Location = new Point(280, 55);
-            plikTextBox.Name = "plikTextBox";
-            plikTextBox.Size = new Size(300, 25);
-            plikTextBox.TabIndex = 0;
-            plikTextBox.TextChanged += new EventHandler(plikTextBox_TextChanged);
+            plikLabel.Size = new Size(300, 60);
+            plikLabel.Text = "Nie wybrano nowego zdjęcia";
             //
             // wybierzButton
             //
             wybierzButton.Font = new Font("Segoe UI", 10F);
-            wybierzButton.Location = new Point(280, 90);
+            wybierzButton.Location = new Point(280, 85);
             wybierzButton.Name = "wybierzButton";
             wybierzButton.Size = new Size(140, 32);
-            wybierzButton.TabIndex = 1;
+            wybierzButton.TabIndex = 0;
             wybierzButton.Text = "Wybierz plik...";
             wybierzButton.UseVisualStyleBackColor = true;
             wybierzButton.Click += new EventHandler(wybierzButton_Click);
@@ -243,7 +233,6 @@ namespace Welvevia
             ClientSize = new Size(600, 340);
             Controls.Add(zdjeciePictureBox);
             Controls.Add(plikLabel);
-            Controls.Add(plikTextBox);
             Controls.Add(wybierzButton);
             Controls.Add(okButton);
             Controls.Add(anulujButton);

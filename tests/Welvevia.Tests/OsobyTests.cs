@@ -88,8 +88,12 @@ namespace Welvevia.Tests
                 TestApp.Answer<FormZdjecie>(f =>
                 {
                     Assert.NotNull(TestApp.Get<PictureBox>(f, "zdjeciePictureBox").Image);
-                    TestApp.Get<TextBox>(f, "plikTextBox").Text = src;
-                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                    TestApp.AnswerFileDialog(src);
+                    Later(f, () =>
+                    {
+                        TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
+                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                    });
                 });
                 TestApp.Click(form, "zdjecieButton_Click");
                 TestApp.AssertAllAnswered();
@@ -252,7 +256,151 @@ namespace Welvevia.Tests
             }
         }
 
+        // ---- rules the jobs rest on
+
+        [Fact]
+        public void FiltryWritesEachChoiceAsSqlAndReadsItBack()
+        {
+            var choices = new Dictionary<string, CheckState>
+            {
+                { "daneArchiwalneCheckBox", CheckState.Checked }, { "koniecWaznosciCheckBox", CheckState.Unchecked },
+                { "niewaznaCheckBox", CheckState.Checked }, { "naSerwerzeCheckBox", CheckState.Unchecked },
+                { "brakZdjeciaCheckBox", CheckState.Checked }, { "brakLegitymacjiCheckBox", CheckState.Unchecked },
+            };
+            string text = Filtry("", f =>
+            {
+                foreach (var c in choices) TestApp.Get<CheckBox>(f, c.Key).CheckState = c.Value;
+                TestApp.Get<CheckedListBox>(f, "blankietyCheckedListBox").SetItemChecked(1, true);
+                TestApp.Get<CheckedListBox>(f, "blankietyCheckedListBox").SetItemChecked(3, true);
+            });
+            Assert.Equal(" AND o.archiwalna = TRUE AND (h.pula<DATETIME('now') OR h.pula>DATETIME('now', '+30 days'))" +
+                " AND (h.pula is NULL OR h.pula<DATETIME('now'))  AND l.outsourcing_id IS NULL  AND l.id IS NOT NULL" +
+                "  AND o.zdjecie IS NULL AND o.rodzaj in ('U1', 'U3') ", text);
+
+            // reopened with that text the dialog shows the same choices and gives the same text back
+            Assert.Equal(text, Filtry(text, f =>
+            {
+                foreach (var c in choices) Assert.Equal(c.Value, TestApp.Get<CheckBox>(f, c.Key).CheckState);
+                Assert.Equal(CheckState.Indeterminate, TestApp.Get<CheckBox>(f, "brakBlankietuCheckBox").CheckState);
+                Assert.Equal(new[] { 1, 3 }, TestApp.Get<CheckedListBox>(f, "blankietyCheckedListBox").CheckedIndices.Cast<int>());
+            }));
+        }
+
+        [Fact]
+        public void CheckMultiSelectOsobaStateSummarisesActivePrintedAndBlanks()
+        {
+            Reset();
+            var nowa = TestApp.AddOsoba("Jan", "Kowalski");
+            var wydrukowana = TestApp.AddOsoba("Anna", "Nowak");
+            TestApp.Sql("insert into legitymacje (nr_legit, osoba_id, data_druku) values ('1/2024', @p0, '2024-09-01')", wydrukowana);
+            TestApp.Sql("insert into blankiety (nr, legit_id) values ('123', (select max(id) from legitymacje))");
+            var archiwalna = TestApp.AddOsoba("Ewa", "Archiwalna", archiwalna: true);
+            using (var form = TestApp.OpenMain())
+            {
+                var grid = TestApp.Grid(form, "osobyDataGridView");
+                foreach (var (ids, akt, print, blank) in new (long[], bool?, bool?, bool?)[]
+                {
+                    (new[] { nowa, wydrukowana }, true, null, null),
+                    (new[] { nowa, archiwalna }, null, true, false),
+                    (new[] { wydrukowana }, true, false, true),
+                })
+                {
+                    TestApp.Select(grid, "osoba_id", ids.Cast<object>().ToArray());
+                    var outs = new object[3];
+                    TestApp.Call(form, "CheckMultiSelectOsobaState", outs);
+                    Assert.Equal(new object[] { akt, print, blank }, outs);
+                }
+
+                // a selection with an archived person is not archived
+                TestApp.Select(grid, "osoba_id", nowa, archiwalna);
+                TestApp.Click(form, "archiwizujButton_Click");
+                Assert.Equal(1L, TestApp.Count("osoby", "archiwalna"));
+            }
+        }
+
+        [Fact]
+        public void DBOsobaMatchSqlFilterTellsWhetherThePersonPassesTheFilter()
+        {
+            Reset();
+            var aktywna = TestApp.AddOsoba("Jan", "Kowalski");
+            var archiwalna = TestApp.AddOsoba("Ewa", "Archiwalna", archiwalna: true);
+            using (var form = TestApp.OpenMain())
+            {
+                Konfiguracja.setval("filtr osoby datagrid", " AND o.archiwalna = FALSE");
+                Assert.True(form.DBOsobaMatchSqlFilter(aktywna.ToString()));
+                Assert.False(form.DBOsobaMatchSqlFilter(archiwalna.ToString()));
+                Konfiguracja.setval("filtr osoby datagrid", " AND brak_kolumny");
+                Assert.Null(form.DBOsobaMatchSqlFilter(aktywna.ToString()));
+                Konfiguracja.setval("filtr osoby datagrid", (string)null);
+            }
+        }
+
+        [Fact]
+        public void DialogsRefuseAnEmptySurnameNoChosenImageAndAFileThatIsNoImage()
+        {
+            Reset();
+            var id = TestApp.AddOsoba("Jan", "Kowalski", zdjecie: "stare.jpg");
+            string tekst = Path.Combine(Path.GetTempPath(), "osoby-test.txt");
+            File.WriteAllText(tekst, "to nie jest zdjęcie");
+            var seen = new List<string>();
+            using (var form = TestApp.OpenMain())
+            {
+                TestApp.Answer<FormDodajOsobe>(f =>
+                {
+                    Fill(f, "Anna", "", "", DateTime.Today);
+                    Later(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                });
+                TestApp.AnswerMessageBox(DialogResult.OK, seen);
+                TestApp.Answer<FormDodajOsobe>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
+                TestApp.Click(form, "dodajButton_Click");
+
+                TestApp.Select(TestApp.Grid(form, "osobyDataGridView"), "osoba_id", id);
+                TestApp.Answer<FormZdjecie>(f => Later(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton"))));
+                TestApp.AnswerMessageBox(DialogResult.OK, seen);
+                TestApp.Answer<FormZdjecie>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
+                TestApp.Click(form, "zdjecieButton_Click");
+
+                // a file that is no image makes the dialog abort
+                FormZdjecie abort = null;
+                TestApp.Answer<FormZdjecie>(f =>
+                {
+                    abort = f;
+                    TestApp.AnswerFileDialog(tekst);
+                    Later(f, () =>
+                    {
+                        TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
+                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                    });
+                });
+                TestApp.Click(form, "zdjecieButton_Click");
+                TestApp.AssertAllAnswered();
+
+                Assert.Equal(new[] { "Nie podano imienia lub nazwiska!", "Nie wybrano pliku ze zdjęciem!" }, seen);
+                Assert.Equal(DialogResult.Abort, abort.DialogResult);
+                Assert.False(string.IsNullOrEmpty(abort.info));
+                Assert.Equal(1L, TestApp.Count("osoby"));
+                Assert.Equal(1L, TestApp.Count("osoby", "zdjecie='stare.jpg'"));
+                Assert.Empty(Directory.GetFiles(Konfiguracja.ImgPath));
+            }
+        }
+
         // ---- helpers
+
+        /// <summary>FormFiltry opened on <paramref name="filter"/>, set by <paramref name="set"/> and confirmed; its text.</summary>
+        private static string Filtry(string filter, Action<FormFiltry> set)
+        {
+            using (var f = new FormFiltry(filter))
+            {
+                TestApp.Answer<FormFiltry>(d =>
+                {
+                    set(d);
+                    TestApp.Click(TestApp.Get<Control>(d, "OKButton"));
+                });
+                f.ShowDialog();
+                TestApp.AssertAllAnswered();
+                return f.outFilters;
+            }
+        }
 
         private static void Reset()
         {
@@ -260,6 +408,12 @@ namespace Welvevia.Tests
             Konfiguracja.setval("Ręczna szerokość kolumn", false);
             TestApp.ResetDb();
         }
+
+        /// <summary>
+        /// Runs a click that opens another modal window after the answer returns: Mono fires no
+        /// timer tick while one is still running.
+        /// </summary>
+        private static void Later(Form f, Action click) => f.BeginInvoke(click);
 
         private static DataGridViewRow Row(DataGridView grid, long id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["osoba_id"].Value, id));
