@@ -635,7 +635,8 @@ namespace Welvevia
             }
             if ((int)key >= 48 && (int)key <= 57) // 0-9
             {
-                return kc.ConvertToString(key);
+                // The key code is the digit's character; Mono's converter names the key "D0".
+                return ((char)key).ToString();
             }
             // Numpad digits count only with NumLock on. The NumPad prefix is stripped from the
             // converter name.

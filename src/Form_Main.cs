@@ -417,8 +417,9 @@ namespace Welvevia
             //pobieramy tabelę
             osobyAdapter = SetOsobyAdapter(connection);
             // The refill builds a new DataTable and new rows, so all row colours are lost and must
-            // be applied again.
+            // be applied again. Mono also builds new columns, so their layout is set again too.
             FillOsoby();
+            UstawKolumnyOsob(true);
 
             //odtwarzamy kolory
             ColorOsoby();

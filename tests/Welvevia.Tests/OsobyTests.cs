@@ -188,6 +188,8 @@ namespace Welvevia.Tests
                 Assert.Equal(" AND o.archiwalna = FALSE", Konfiguracja.getString("filtr osoby datagrid"));
                 grid = TestApp.Grid(form, "osobyDataGridView");
                 Assert.Equal(new object[] { aktywna }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+                Assert.Equal(new[] { "Nr legit.", "Imię", "Nazwisko", "PESEL", "Data ważności" },
+                    grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
             }
         }
 
@@ -203,13 +205,15 @@ namespace Welvevia.Tests
                 var grid = TestApp.Grid(form, "osobyDataGridView");
                 var filter = TestApp.Get<TextBox>(form, "filterTextBox");
 
-                foreach (var (text, expected) in new[] { ("kowal", kowalski), ("9988", nowak), ("12/", nowak) })
+                // the first key pressed on the grid starts the search, the rest is typed into the box; Escape clears it
+                foreach (var (key, rest, expected) in new[] { (Keys.K, "owal", kowalski), (Keys.D9, "988", nowak), (Keys.D1, "2/", nowak) })
                 {
-                    filter.Text = text;
+                    TestApp.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(key));
+                    filter.AppendText(rest);
                     Assert.Equal(new object[] { expected }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
+                    TestApp.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.Escape));
+                    Assert.Equal(2, grid.Rows.Count);
                 }
-                filter.Text = "";
-                Assert.Equal(2, grid.Rows.Count);
 
                 // the person has no photo, so the smart action opens the photo dialog
                 TestApp.Select(grid, "osoba_id", kowalski);
