@@ -169,8 +169,6 @@ namespace Welvevia.Tests
             TestApp.AddOsoba("Ewa", "Archiwalna", archiwalna: true);
             using (var form = TestApp.OpenMain())
             {
-                DataGridView grid;
-
                 TestApp.Answer<FormFiltry>(f =>
                 {
                     TestApp.Get<CheckBox>(f, "daneArchiwalneCheckBox").CheckState = CheckState.Unchecked;
@@ -186,7 +184,7 @@ namespace Welvevia.Tests
                 TestApp.AssertAllAnswered();
 
                 Assert.Equal(" AND o.archiwalna = FALSE", Konfiguracja.getString("filtr osoby datagrid"));
-                grid = TestApp.Grid(form, "osobyDataGridView");
+                var grid = TestApp.Grid(form, "osobyDataGridView");
                 Assert.Equal(new object[] { aktywna }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
                 Assert.Equal(new[] { "Nr legit.", "Imię", "Nazwisko", "PESEL", "Data ważności" },
                     grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
