@@ -8,9 +8,9 @@ namespace Welvevia
 {
     /// <summary>
     /// Shows a person's photo and takes a new one from an image file picked with an
-    /// OpenFileDialog, saved as a JPEG under a new
-    /// random name in Konfiguracja.ImgPath. OK leaves that name in info, Abort the reason of a
-    /// failure; Cancel changes nothing. The caller stores the name and deletes the old file.
+    /// OpenFileDialog, saved as a JPEG under a new random name in Konfiguracja.ImgPath. OK leaves
+    /// that name in info, Abort the reason of a failure; Cancel changes nothing. The caller stores
+    /// the name and deletes the old file.
     /// </summary>
     public class FormZdjecie : Form_Base
     {
