@@ -58,7 +58,8 @@ namespace Welvevia {
 			if(vis != null && (bool)vis) {
 				ColorOsoby(selrow);
 			} else {
-				osobyDataGridView.Rows.Remove(selrow);
+				osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
+				ds.Delete();
 				ds.AcceptChanges();
 				osobyDataGridView.ClearSelection();
 				ColorOsoby(false);

@@ -86,6 +86,35 @@ namespace Welvevia.Tests
         }
 
         [Fact]
+        public void BlankietTakesThePersonOutOfAViewOfPeopleWithoutBlanks()
+        {
+            TestApp.ResetDb();
+            var os = TestApp.AddOsoba("Jan", "Kowalski");
+            var other = TestApp.AddOsoba("Ewa", "Nowak");
+            AddLegit(os, printed: true);
+            AddBlanks("U1", "A", "001");
+            string filtr = Konfiguracja.getString("filtr osoby datagrid");
+            Konfiguracja.setval("filtr osoby datagrid", " AND b.nr IS NULL");
+            try
+            {
+                using (var form = Open(os))
+                {
+                    TestApp.Answer<FormBlankiet>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                    TestApp.Click(form, "blankietButton_Click");
+                    TestApp.AssertAllAnswered();
+                    var grid = TestApp.Grid(form, "osobyDataGridView");
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal(other, grid.Rows[0].Cells["osoba_id"].Value);
+                }
+                Assert.Equal(2L, TestApp.Count("osoby"));
+            }
+            finally
+            {
+                Konfiguracja.setval("filtr osoby datagrid", filtr);
+            }
+        }
+
+        [Fact]
         public void UniewaznijInvalidatesTheNewestCard()
         {
             TestApp.ResetDb();
