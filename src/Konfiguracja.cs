@@ -124,7 +124,7 @@ namespace Welvevia
         private static int id_szkoly { get; }
         private static int id_klienta { get; }
 
-        private static string ServerUrl { get; }
+        internal static string ServerUrl { get; }
 
         // funkcje związane z generowaniem zapytań w wybranym formacie, lub ścieżek url do komunikacji z API
         public static string GetFillQuery(QueryTarget query, bool ignoreFilter = false)
