@@ -45,7 +45,8 @@ namespace Welvevia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.InitializeComponent();
             // The stored address, or the one in use when none is stored (the program's default).
-            adresTextBox.Text = System.Convert.ToString(SqlScalar(BazaStartowa, "select value from szkola where name = 'serwer_url'")) is string s && s != "" ? s : Konfiguracja.ServerUrl;
+            string zapisany = System.Convert.ToString(SqlScalar(BazaStartowa, "select value from szkola where name = 'serwer_url'"));
+            adresTextBox.Text = zapisany != "" ? zapisany : Konfiguracja.ServerUrl;
         }
 
         /// <summary>Runs one query on the given database; null when it fails.</summary>
