@@ -1,6 +1,7 @@
 // Stand-in for the ReaLTaiizor control library, which is not served here.
 // Only the controls and members that the program's designers use; each is a plain
 // WinForms control that shows the colours and texts it is given, no more.
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ReaLTaiizor.Util;
@@ -88,6 +89,7 @@ namespace ReaLTaiizor.Controls
         }
     }
 
+    /// <summary>A menu strip drawn flat in its BackColor, its drop-downs in ItemBackColor, the open item in SelectedBackColor.</summary>
     public class ParrotFlatMenuStrip : MenuStrip
     {
         public Color HoverBackColor { get; set; }
@@ -97,6 +99,61 @@ namespace ReaLTaiizor.Controls
         public Color SelectedTextColor { get; set; }
         public Color SeparatorColor { get; set; }
         public Color TextColor { get => ForeColor; set => ForeColor = value; }
+
+        private readonly HashSet<ToolStripMenuItem> shared = new HashSet<ToolStripMenuItem>();
+
+        public ParrotFlatMenuStrip()
+        {
+            Renderer = new FlatRenderer(this);
+        }
+
+        protected override void OnItemAdded(ToolStripItemEventArgs e)
+        {
+            base.OnItemAdded(e);
+            ShareRenderer(e.Item);
+        }
+
+        // drop-downs are painted by the strip's renderer too, each as it opens
+        private void ShareRenderer(ToolStripItem item)
+        {
+            if (item is ToolStripMenuItem menu && shared.Add(menu))
+                menu.DropDownOpening += (s, e) =>
+                {
+                    menu.DropDown.Renderer = Renderer;
+                    foreach (ToolStripItem child in menu.DropDownItems)
+                        ShareRenderer(child);
+                };
+        }
+
+        private class FlatRenderer : ToolStripProfessionalRenderer
+        {
+            private readonly ParrotFlatMenuStrip strip;
+
+            public FlatRenderer(ParrotFlatMenuStrip strip) { this.strip = strip; }
+
+            protected override void OnRenderToolStripBackground(ToolStripRenderEventArgs e)
+            {
+                using (var back = new SolidBrush(e.ToolStrip is ToolStripDropDown ? strip.ItemBackColor : strip.BackColor))
+                    e.Graphics.FillRectangle(back, e.AffectedBounds);
+            }
+
+            protected override void OnRenderImageMargin(ToolStripRenderEventArgs e) { }
+
+            protected override void OnRenderToolStripBorder(ToolStripRenderEventArgs e) { }
+
+            protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
+            {
+                if (!e.Item.Selected && !e.Item.Pressed) return;
+                using (var back = new SolidBrush(strip.SelectedBackColor))
+                    e.Graphics.FillRectangle(back, new Rectangle(Point.Empty, e.Item.Size));
+            }
+
+            protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
+            {
+                if (e.Item.Selected) e.TextColor = strip.SelectedTextColor;
+                base.OnRenderItemText(e);
+            }
+        }
     }
 
     public class PoisonDataGridView : DataGridView
