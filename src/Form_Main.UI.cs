@@ -164,11 +164,11 @@ namespace Welvevia
                         // max(10-3, 12-3) = 9. It is taken before any row is removed, because
                         // SelectedRows shrinks with each removal.
                         int selected = Math.Max(s[0].Index - s.Count, s[s.Count-1].Index - s.Count);
-                        // Walks the selection backwards because each Rows.Remove shrinks
-                        // SelectedRows. Counting down keeps the indices not yet visited valid.
-                        for (int i = osobyDataGridView.SelectedRows.Count - 1; i >= 0; i--)
+                        // Walks the snapshot s backwards: under Mono a deleted row also clears
+                        // the grid's selection. Counting down keeps the indices not yet visited valid.
+                        for (int i = s.Count - 1; i >= 0; i--)
                         {
-                            DataGridViewRow r = osobyDataGridView.SelectedRows[i];
+                            DataGridViewRow r = s[i];
                             if (r.Cells["legit_id"]?.Value != DBNull.Value)
                             {
                                 var rw = ((DataRowView)r.DataBoundItem).Row;
@@ -182,7 +182,11 @@ namespace Welvevia
                                 else
                                 {
                                     toSort = true;
-                                    osobyDataGridView.Rows.Remove(r);
+                                    // Rows.Remove leaves a bound row in its table under Mono, so the
+                                    // DataRow is deleted, the current cell cleared first as in
+                                    // edytujButton_Click.
+                                    osobyDataGridView.CurrentCell = null;
+                                    rw.Delete();
                                     // Row no longer matches the SQL filter, so it only leaves the
                                     // view. The record stays in the database. AcceptChanges
                                     // commits the removal on the DataRow so it is not left pending
