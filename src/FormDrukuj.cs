@@ -59,7 +59,8 @@ namespace Welvevia
             if (!Weryfikacja_wszystkich()) return;
             drukarka = Konfiguracja.getString("drukarka legitymacji");
             // sprawdz czy drukarka jest zdefiniowana
-            if (String.IsNullOrEmpty(drukarka) || !(new PrinterSettings { PrinterName = drukarka }).IsValid)
+            // (looked up among the installed printers: Mono's PrinterSettings throws for an unknown name)
+            if (String.IsNullOrEmpty(drukarka) || !PrinterSettings.InstalledPrinters.Cast<string>().Contains(drukarka))
             {
                 abortDialog("Brak w systemie drukarki " + drukarka + " lub jest ona niepoprawna. Wybierz drukarkę w menu Konfiguracja i ponów próbę");
                 return;
@@ -519,21 +520,8 @@ namespace Welvevia
 
             // Awers
             Font drukFont = new Font("Arial", 8, FontStyle.Bold);
-            float px;
-            // Offsets are stored in hundredths of a millimetre, so a setting of 150 shifts the
-            // print by 1.5 mm. Teacher cards use the same student offset settings.
-            float py = 1.0f * Konfiguracja.getInt("blankiet - offset pion uczen") / 100;
-            if (py == -0.01) py = 0; // invalid value flag
-            // A value of -1 means no horizontal offset is set, and printing then starts at 0.
-            if (Konfiguracja.getInt("blankiet - offset poziom uczen") != -1)  // offset poziomy na blankiecie dla uczniów?
-                                                                              // nie ma być osobnych offsetów
-            {
-                px = 1.0f * Konfiguracja.getInt("blankiet - offset poziom uczen") / 100;
-            }
-            else
-            {
-                px = 0;
-            }
+            // Teacher cards use the same student offset settings.
+            Offsety(out float px, out float py);
             // With HasMorePages set, PrintPage runs again for the same job. isSecondPage then
             // selects the reverse side with the school name. DrukujLegitymacje resets the flag
             // before each job.
@@ -565,13 +553,42 @@ namespace Welvevia
             }
             else
             {
-                // nazwa szkoły dla nauczycieli - druga strona
-                var rect1 = new RectangleF(px + 5, py + 9, 65, 15);
-                Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
-                e.Graphics.DrawString(nazwaIAdresSzkolyLabel.Text, naFont, Brushes.Black,
-                   rect1, StringFormat.GenericTypographic);
+                RewersNauczyciela(e.Graphics, nazwaIAdresSzkolyLabel.Text, px, py);
                 e.HasMorePages = false;
             }
+        }
+
+        /// <summary>
+        /// Offsets are stored in hundredths of a millimetre, so a setting of 150 shifts the
+        /// print by 1.5 mm.
+        /// </summary>
+        internal static void Offsety(out float px, out float py)
+        {
+            py = 1.0f * Konfiguracja.getInt("blankiet - offset pion uczen") / 100;
+            if (py == -0.01f) py = 0; // invalid value flag
+            // A value of -1 means no horizontal offset is set, and printing then starts at 0.
+            if (Konfiguracja.getInt("blankiet - offset poziom uczen") != -1)  // offset poziomy na blankiecie dla uczniów?
+                                                                              // nie ma być osobnych offsetów
+            {
+                px = 1.0f * Konfiguracja.getInt("blankiet - offset poziom uczen") / 100;
+            }
+            else
+            {
+                px = 0;
+            }
+        }
+
+        /// <summary>
+        /// The reverse of a teacher's card, in millimetres: the second page here and the pages
+        /// of FormPredrukRewersow.
+        /// </summary>
+        internal static void RewersNauczyciela(Graphics g, string nazwaSzkoly, float px, float py)
+        {
+            // nazwa szkoły dla nauczycieli - druga strona
+            var rect1 = new RectangleF(px + 5, py + 9, 65, 15);
+            Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
+            g.DrawString(nazwaSzkoly, naFont, Brushes.Black,
+               rect1, StringFormat.GenericTypographic);
         }
 
         private void PrintPageUczen(object sender, PrintPageEventArgs e)
@@ -581,17 +598,7 @@ namespace Welvevia
 
             // Awers
             Font drukFont = new Font("Arial", 8, FontStyle.Bold);
-            float px;
-            float py = 1.0f * Konfiguracja.getInt("blankiet - offset pion uczen") / 100;
-            if (py == -0.01) py = 0; // invalid value flag
-            if (Konfiguracja.getInt("blankiet - offset poziom uczen") != -1)  // offset poziomy na blankiecie dla uczniów?
-            {
-                px = 1.0f * Konfiguracja.getInt("blankiet - offset poziom uczen") / 100;
-            }
-            else
-            {
-                px = 0;
-            }
+            Offsety(out float px, out float py);
             // A long card number takes more room on the line at y 47, so the issue date drawn
             // after it is moved 10 mm to the right.
             bool dlugiNumer = Konfiguracja.getBool("blankiet - długi numer legitymacji");

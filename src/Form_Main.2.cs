@@ -748,12 +748,18 @@ namespace Welvevia
                     // hologram grid's current row rather than returning null.
                     long holoID = dgvOsoba.Cells["holo_id"]?.Value == DBNull.Value ? -1 : (long)dgvOsoba.Cells["holo_id"]?.Value;
 
+                    // The hologram grid shows one card; this person's holograms are loaded so the
+                    // previous one is found there and not taken from another card.
+                    FillHologramy((int)legitID);
                     DataRow rowHoloOLD = GetActiveHoloRow(holoID);
                     // The new hologram row is added and accepted locally before the database call,
                     // so it is not left as a pending insert. The call receives both the old and
                     // the new row.
-                    DataRow rowHoloNEW = ((DataRowView)hologramyBinder.AddNew()).Row;
-                    hologramyBinder.EndEdit();
+                    // The new row's own EndEdit puts it into the table; under Mono the binder's
+                    // EndEdit ends the edit of its current row, which AddNew did not move.
+                    DataRowView holoNEW = (DataRowView)hologramyBinder.AddNew();
+                    holoNEW.EndEdit();
+                    DataRow rowHoloNEW = holoNEW.Row;
                     rowHoloNEW.AcceptChanges();
 
                     long holo_id_insert = DBPrzedluzWaznoscLegitymacji(pula, legitID, rowHoloOLD, rowHoloNEW);
