@@ -30,36 +30,6 @@ namespace Welvevia.Tests
         // a click that opens a message box is posted, so the answering timer is free to close that box
         private static void Potem(Form f, Action a) => f.BeginInvoke(a);
 
-        [Fact]
-        public void NowaLegitymacjaStoresCardDetailsAndPhotoAndInvalidatesEarlierCard()
-        {
-            TestApp.ResetDb();
-            long osoba = OsobaZeZdjeciem("Jan", "Kowalski");
-            TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values ('1/2025', @p0)", osoba);
-            long stara = (long)TestApp.Sql("select max(id) from legitymacje");
-            TestApp.Sql("insert into legitymacje_details (legit_id, imie, nazwisko, blankiet) values (@p0, 'Jan', 'Kowalski', 'U1')", stara);
-            using (var form = TestApp.OpenMain())
-            {
-                Wybierz(form, osoba);
-                var seen = new List<string>();
-                TestApp.Answer<FormNowaLegit>(f =>
-                {
-                    TestApp.Get<TextBox>(f, "nrTextBox").Text = "7/2026";
-                    Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
-                });
-                TestApp.AnswerMessageBox(DialogResult.Yes, seen);
-                TestApp.Click(form, "nowaLegitymacjaButton_Click");
-                TestApp.AssertAllAnswered();
-                Assert.Contains("unieważni", seen.Single());
-            }
-            long nowa = (long)TestApp.Sql("select id from legitymacje where nr_legit = '7/2026' and osoba_id = @p0", osoba);
-            Assert.Equal(nowa, TestApp.Sql("select nastepny from legitymacje where id = @p0", stara));
-            Assert.Equal(1, TestApp.Count("legitymacje", "id = @p0 and deactivated is not null", stara));
-            string zdjecie = (string)TestApp.Sql("select zdjecie from legitymacje_details where legit_id = @p0 and imie = 'Jan' and nazwisko = 'Kowalski' and blankiet = 'U1'", nowa);
-            Assert.NotEqual("JanKowalski.jpg", zdjecie);
-            Assert.Equal(File.ReadAllBytes(Path.Combine(Konfiguracja.ImgPath, "JanKowalski.jpg")), File.ReadAllBytes(Path.Combine(Konfiguracja.ImgPath, zdjecie)));
-        }
-    
         // a card of the person with its details, straight into the database
         private static long Legitymacja(long osoba, string nr, string rodzaj = "U1", string zdjecie = null)
         {
@@ -70,40 +40,6 @@ namespace Welvevia.Tests
             return id;
         }
 
-        [Fact]
-        public void PodgladShowsCardWithItsHolograms()
-        {
-            TestApp.ResetDb();
-            long uczen = OsobaZeZdjeciem("Jan", "Kowalski");
-            long nauczyciel = OsobaZeZdjeciem("Ewa", "Nowak", "N");
-            long lu = Legitymacja(uczen, "7/2026", zdjecie: "JanKowalski.jpg");
-            long ln = Legitymacja(nauczyciel, "N/3", zdjecie: "EwaNowak.jpg");
-            TestApp.Sql("insert into hologramy (pula, legit_id, deactivated, nastepny) values (@p0, @p1, @p0, 0)", new DateTime(2026, 9, 30), lu);
-            TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), lu);
-            TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), ln);
-            using (var form = TestApp.OpenMain())
-            {
-                string[] u = null, n = null;
-                Wybierz(form, uczen);
-                TestApp.Answer<FormPodglad>(f =>
-                {
-                    u = new[] { "imieINazwiskoLabel", "nrLabel", "hologram1Label", "hologram2Label" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
-                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
-                });
-                TestApp.Click(form, "podgladButton_Click");
-                Wybierz(form, nauczyciel);
-                TestApp.Answer<FormPodgladNA>(f =>
-                {
-                    n = new[] { "NANazwiskoLabel", "NANrLabel", "hologram1Label" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
-                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
-                });
-                TestApp.Click(form, "podgladButton_Click");
-                TestApp.AssertAllAnswered();
-                Assert.Equal(new[] { "True:Jan Kowalski", "True:7/2026", "True:NIEWAŻNE", "True:2027" }, u);
-                Assert.Equal(new[] { "True:NOWAK", "True:N/3", "True:2027" }, n);
-            }
-        }
-    
         // a pool of free blanks of the type
         private static void Blankiety(string rodzaj, params string[] numery)
         {
@@ -135,6 +71,73 @@ namespace Welvevia.Tests
             }
         }
 
+        // the school's name Konfiguracja read at start (from the database's szkola table), set for one test
+        private static void NazwaSzkoly(string nazwa) =>
+            typeof(Konfiguracja).GetField("<NazwaPelna>k__BackingField", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, nazwa);
+
+        [Fact]
+        public void NowaLegitymacjaStoresCardDetailsAndPhotoAndInvalidatesEarlierCard()
+        {
+            TestApp.ResetDb();
+            long osoba = OsobaZeZdjeciem("Jan", "Kowalski");
+            long stara = Legitymacja(osoba, "1/2025");
+            using (var form = TestApp.OpenMain())
+            {
+                Wybierz(form, osoba);
+                var seen = new List<string>();
+                TestApp.Answer<FormNowaLegit>(f =>
+                {
+                    TestApp.Get<TextBox>(f, "nrTextBox").Text = "7/2026";
+                    Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
+                });
+                TestApp.AnswerMessageBox(DialogResult.Yes, seen);
+                TestApp.Click(form, "nowaLegitymacjaButton_Click");
+                TestApp.AssertAllAnswered();
+                Assert.Contains("unieważni", seen.Single());
+            }
+            long nowa = (long)TestApp.Sql("select id from legitymacje where nr_legit = '7/2026' and osoba_id = @p0", osoba);
+            Assert.Equal(nowa, TestApp.Sql("select nastepny from legitymacje where id = @p0", stara));
+            Assert.Equal(1, TestApp.Count("legitymacje", "id = @p0 and deactivated is not null", stara));
+            string zdjecie = (string)TestApp.Sql("select zdjecie from legitymacje_details where legit_id = @p0 and imie = 'Jan' and nazwisko = 'Kowalski' and blankiet = 'U1'", nowa);
+            Assert.NotEqual("JanKowalski.jpg", zdjecie);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Konfiguracja.ImgPath, "JanKowalski.jpg")), File.ReadAllBytes(Path.Combine(Konfiguracja.ImgPath, zdjecie)));
+        }
+
+        [Fact]
+        public void PodgladShowsCardWithItsHolograms()
+        {
+            TestApp.ResetDb();
+            long uczen = OsobaZeZdjeciem("Jan", "Kowalski");
+            long nauczyciel = OsobaZeZdjeciem("Ewa", "Nowak", "N");
+            long lu = Legitymacja(uczen, "7/2026", zdjecie: "JanKowalski.jpg");
+            long ln = Legitymacja(nauczyciel, "N/3", zdjecie: "EwaNowak.jpg");
+            TestApp.Sql("insert into hologramy (pula, legit_id, deactivated, nastepny) values (@p0, @p1, @p0, 0)", new DateTime(2026, 9, 30), lu);
+            TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), lu);
+            TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), ln);
+            Konfiguracja.setval("blankiet - duże imie nazwisko", false);
+            using (var form = TestApp.OpenMain())
+            {
+                string[] u = null, n = null;
+                Wybierz(form, uczen);
+                TestApp.Answer<FormPodglad>(f =>
+                {
+                    u = new[] { "imieINazwiskoLabel", "nrLabel", "hologram1Label", "hologram2Label" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
+                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
+                });
+                TestApp.Click(form, "podgladButton_Click");
+                Wybierz(form, nauczyciel);
+                TestApp.Answer<FormPodgladNA>(f =>
+                {
+                    n = new[] { "NANazwiskoLabel", "NANrLabel", "hologram1Label" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
+                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
+                });
+                TestApp.Click(form, "podgladButton_Click");
+                TestApp.AssertAllAnswered();
+                Assert.Equal(new[] { "True:Jan Kowalski", "True:7/2026", "True:NIEWAŻNE", "True:2027" }, u);
+                Assert.Equal(new[] { "True:NOWAK", "True:N/3", "True:2027" }, n);
+            }
+        }
+
         [Fact]
         public void DrukujPrintsEachSelectedCardAndStoresPrintAndIssueDates()
         {
@@ -147,6 +150,7 @@ namespace Welvevia.Tests
             Konfiguracja.setval("drukarka legitymacji", "PDF");
             Konfiguracja.setval("blankiety po wydruku", true);
             Konfiguracja.setval("blankiet - duże imie nazwisko", false);
+            Konfiguracja.setval("blankiet - duże dyrektor", false);
             var od = DateTime.Now.AddSeconds(-1);
             using (var form = TestApp.OpenMain())
             {
@@ -165,7 +169,7 @@ namespace Welvevia.Tests
             Assert.Contains(teksty, t => t.Contains("Jan Kowalski") && t.Contains("11/2026") && t.Contains("01234567890") && t.Contains(DateTime.Today.ToString("dd.MM.yyyy")));
             Assert.Contains(teksty, t => t.Contains("Ola Wiśniewska") && t.Contains("12/2026") && t.Contains("Anna Dyrektorka"));
         }
-    
+
         [Fact]
         public void PrzedluzIssuesOneFreeHologramOfTheChosenDateToEachSelectedCard()
         {
@@ -199,10 +203,6 @@ namespace Welvevia.Tests
             }
             Assert.Equal(1, TestApp.Count("hologramy", "legit_id is null"));
         }
-    
-        // the school's name Konfiguracja read at start (from the database's szkola table), set for one test
-        private static void NazwaSzkoly(string nazwa) =>
-            typeof(Konfiguracja).GetField("<NazwaPelna>k__BackingField", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, nazwa);
 
         [Fact]
         public void DrukujTeacherCardOnOneSidedPrinterPrintsReverseAfterTheFront()
@@ -299,11 +299,11 @@ namespace Welvevia.Tests
         }
 
         [Fact]
-        public void PrinterDialogsRefuseAMissingPrinter()
+        public void PrintingRefusesAPrinterThatIsNotInstalled()
         {
             TestApp.ResetDb();
             long osoba = OsobaZeZdjeciem("Jan", "Kowalski");
-            long legit = Legitymacja(osoba, "7/2026", zdjecie: "JanKowalski.jpg");
+            Legitymacja(osoba, "7/2026", zdjecie: "JanKowalski.jpg");
             Blankiety("U1", "0001");
             Konfiguracja.setval("drukarka legitymacji", "brak takiej drukarki");
             var seen = new List<string>();
