@@ -644,7 +644,8 @@ namespace Welvevia
             }
             else
             {
-                osobyDataGridView.Rows.Remove(dgvr);
+                osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
+                rowOsoba.Delete();
                 rowOsoba.AcceptChanges();
                 osobyDataGridView.ClearSelection();
                 ColorOsoby(false);
@@ -709,7 +710,8 @@ namespace Welvevia
             }
             else
             {
-                osobyDataGridView.Rows.Remove(dgvr);
+                osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
+                rowOsoba.Delete();
                 rowOsoba.AcceptChanges();
                 osobyDataGridView.ClearSelection();
                 ColorOsoby(false);
@@ -739,8 +741,9 @@ namespace Welvevia
             // first. It is read before the loop because removals change the selection.
             int suggestedRowIndexToStayAfterRefresh = Math.Max(selectedRows[0].Index - selectedRows.Count, selectedRows[selectedRows.Count - 1].Index - selectedRows.Count);
 
-            // Walks the selection from its last entry to its first, so removing a grid row inside
-            // the loop does not shift the entries still to be visited.
+            // Walks the selection from its last entry to its first. People who leave the view are
+            // deleted from the table after the loop: a deleted row clears the selection under Mono.
+            var removedOsobyRows = new List<DataRow>();
             for (int i = osobyDataGridView.SelectedRows.Count - 1; i >= 0; i--)
             {
                 DataGridViewRow dgvOsoba = osobyDataGridView.SelectedRows[i];
@@ -809,14 +812,19 @@ namespace Welvevia
                     else
                     {
                         anyOsobyRowRemoved = true;
-                        osobyDataGridView.Rows.Remove(dgvOsoba);
-                        osobaRow.AcceptChanges();
+                        removedOsobyRows.Add(osobaRow);
                     }
                 }
             }
 
             if (anyOsobyRowRemoved)
             {
+                osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
+                foreach (DataRow osobaRow in removedOsobyRows)
+                {
+                    osobaRow.Delete();
+                    osobaRow.AcceptChanges();
+                }
                 osobyDataGridView.ClearSelection();
                 ColorOsoby(false);
                 if (suggestedRowIndexToStayAfterRefresh >= 0 && suggestedRowIndexToStayAfterRefresh < osobyDataGridView.Rows.Count)

@@ -205,6 +205,46 @@ namespace Welvevia.Tests
         }
 
         [Fact]
+        public void PrzedluzTakesExtendedPeopleOutOfAViewOfInvalidCards()
+        {
+            TestApp.ResetDb();
+            var stara = new DateTime(2026, 9, 30);
+            var nowa = DateTime.Today.AddYears(1);
+            var osoby = new[] { OsobaZeZdjeciem("Jan", "Kowalski"), OsobaZeZdjeciem("Ola", "Nowak") };
+            var bez = TestApp.AddOsoba("Ewa", "Bezkarty");
+            foreach (var l in osoby.Select((o, i) => Legitymacja(o, i + "/2026")))
+                TestApp.Sql("insert into hologramy (pula, legit_id, wydany) values (@p0, @p1, @p0)", stara, l);
+            for (int i = 0; i < 2; i++)
+                TestApp.Sql("insert into hologramy (pula) values (@p0)", nowa);
+            string filtr = Konfiguracja.getString("filtr osoby datagrid");
+            Konfiguracja.setval("filtr osoby datagrid", " AND (h.pula is NULL OR h.pula<DATETIME('now'))");
+            try
+            {
+                using (var form = TestApp.OpenMain())
+                {
+                    Wybierz(form, osoby[0]);
+                    Wybierz(form, osoby.Cast<object>().ToArray());
+                    TestApp.Answer<FormPrzedluz>(f =>
+                    {
+                        TestApp.Select(TestApp.Grid(f, "hologramyDataGridView"), "Data ważności", nowa);
+                        Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                    });
+                    TestApp.AnswerMessageBox(DialogResult.Yes);
+                    TestApp.Click(form, "przedluzButton_Click");
+                    TestApp.AssertAllAnswered();
+                    var grid = TestApp.Grid(form, "osobyDataGridView");
+                    Assert.Equal(new object[] { bez }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value).ToArray());
+                }
+                Assert.Equal(3L, TestApp.Count("osoby"));
+                Assert.Equal(0L, TestApp.Count("hologramy", "legit_id is null"));
+            }
+            finally
+            {
+                Konfiguracja.setval("filtr osoby datagrid", filtr);
+            }
+        }
+
+        [Fact]
         public void DrukujTeacherCardOnOneSidedPrinterPrintsReverseAfterTheFront()
         {
             TestApp.ResetDb();
