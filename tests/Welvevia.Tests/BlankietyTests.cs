@@ -225,8 +225,7 @@ namespace Welvevia.Tests
             var seen = new List<string>();
             using (var form = TestApp.OpenMain())
             {
-                // posted, so the message boxes it opens are answered outside this answer
-                TestApp.Answer<FormPBlank>(f => f.BeginInvoke((Action)(() =>
+                TestApp.Answer<FormPBlank>(f =>
                 {
                     foreach (var (partia, od, @do) in new[] { (" ", "1", "3"), ("B", "9", "5") })
                     {
@@ -237,7 +236,7 @@ namespace Welvevia.Tests
                         seen.Add("otwarte: " + f.Visible);
                     }
                     TestApp.Click(TestApp.Get<Control>(f, "anulujButton"));
-                })));
+                });
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Click(form, "nowaPartiaBlankietowToolStripMenuItem_Click");

@@ -32,7 +32,7 @@ namespace Welvevia.Tests
             string stdout = null, stderr = null;
             using (var form = TestApp.OpenMain())
             {
-                TestApp.Answer<FormImportDanych>(f => f.BeginInvoke((Action)(() =>
+                TestApp.Answer<FormImportDanych>(f =>
                 {
                     TestApp.Get<ListBox>(f, "BlankietylistBox").SelectedItem = Konfiguracja.GetBlankietOpis(BlankietType.U1);
                     TestApp.Get<CheckBox>(f, "legitkiCheckBox").Checked = true;
@@ -42,7 +42,7 @@ namespace Welvevia.Tests
                     stdout = TestApp.Get<TextBox>(f, "stdouttextBox").Text;
                     stderr = TestApp.Get<TextBox>(f, "stderrTextBox").Text;
                     TestApp.Click(TestApp.Get<Control>(f, "okButton"));
-                })));
+                });
                 AnswerFileDialogs(csv);
                 TestApp.Click(form, "importujDaneToolStripMenuItem_Click");
                 TestApp.AssertAllAnswered();

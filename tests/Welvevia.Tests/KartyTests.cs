@@ -27,9 +27,6 @@ namespace Welvevia.Tests
             TestApp.Call(form, "osobyDataGridView_RowEnter", grid, new DataGridViewCellEventArgs(0, grid.CurrentRow.Index));
         }
 
-        // a click that opens a message box is posted, so the answering timer is free to close that box
-        private static void Potem(Form f, Action a) => f.BeginInvoke(a);
-
         // a card of the person with its details, straight into the database
         private static long Legitymacja(long osoba, string nr, string rodzaj = "U1", string zdjecie = null)
         {
@@ -88,7 +85,7 @@ namespace Welvevia.Tests
                 TestApp.Answer<FormNowaLegit>(f =>
                 {
                     TestApp.Get<TextBox>(f, "nrTextBox").Text = "7/2026";
-                    Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
+                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
                 });
                 TestApp.AnswerMessageBox(DialogResult.Yes, seen);
                 TestApp.Click(form, "nowaLegitymacjaButton_Click");
@@ -157,7 +154,7 @@ namespace Welvevia.Tests
                 Wybierz(form, o1, o2);
                 for (int i = 0; i < 2; i++)
                 {
-                    TestApp.Answer<FormDrukuj>(f => Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton"))));
+                    TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Answer<FormBlankiet>(f => f.DialogResult = DialogResult.Cancel);
                 }
                 TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
@@ -189,7 +186,7 @@ namespace Welvevia.Tests
                 TestApp.Answer<FormPrzedluz>(f =>
                 {
                     TestApp.Select(TestApp.Grid(f, "hologramyDataGridView"), "Data ważności", nowa);
-                    Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
                 TestApp.AnswerMessageBox(DialogResult.Yes);
                 TestApp.Click(form, "przedluzButton_Click");
@@ -227,7 +224,7 @@ namespace Welvevia.Tests
                     TestApp.Answer<FormPrzedluz>(f =>
                     {
                         TestApp.Select(TestApp.Grid(f, "hologramyDataGridView"), "Data ważności", nowa);
-                        Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                     });
                     TestApp.AnswerMessageBox(DialogResult.Yes);
                     TestApp.Click(form, "przedluzButton_Click");
@@ -263,7 +260,7 @@ namespace Welvevia.Tests
                 using (var form = TestApp.OpenMain())
                 {
                     Wybierz(form, osoba);
-                    TestApp.Answer<FormDrukuj>(f => Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton"))));
+                    TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Answer<FormPredrukRewersow>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
                     TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Click(form, "drukujButton_Click");
@@ -351,11 +348,11 @@ namespace Welvevia.Tests
             {
                 Wybierz(form, osoba);
                 TestApp.Click(form, "drukujButton_Click");
-                TestApp.Answer<FormSetupDrukarki>(f => Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton"))));
+                TestApp.Answer<FormSetupDrukarki>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormSetupDrukarki>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
                 TestApp.Click(form, "drukarkaBlankietówToolStripMenuItem_Click");
-                TestApp.Answer<FormPredrukRewersow>(f => Potem(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton"))));
+                TestApp.Answer<FormPredrukRewersow>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormPredrukRewersow>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
                 TestApp.Click(form, "predrukujRewersyToolStripMenuItem_Click");

@@ -89,11 +89,8 @@ namespace Welvevia.Tests
                 {
                     Assert.NotNull(TestApp.Get<PictureBox>(f, "zdjeciePictureBox").Image);
                     TestApp.AnswerFileDialog(src);
-                    Later(f, () =>
-                    {
-                        TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
-                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
-                    });
+                    TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
                 TestApp.Click(form, "zdjecieButton_Click");
                 TestApp.AssertAllAnswered();
@@ -350,14 +347,14 @@ namespace Welvevia.Tests
                 TestApp.Answer<FormDodajOsobe>(f =>
                 {
                     Fill(f, "Anna", "", "", DateTime.Today);
-                    Later(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormDodajOsobe>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
                 TestApp.Click(form, "dodajButton_Click");
 
                 TestApp.Select(TestApp.Grid(form, "osobyDataGridView"), "osoba_id", id);
-                TestApp.Answer<FormZdjecie>(f => Later(f, () => TestApp.Click(TestApp.Get<Control>(f, "okButton"))));
+                TestApp.Answer<FormZdjecie>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormZdjecie>(f => TestApp.Click(TestApp.Get<Control>(f, "anulujButton")));
                 TestApp.Click(form, "zdjecieButton_Click");
@@ -368,11 +365,8 @@ namespace Welvevia.Tests
                 {
                     abort = f;
                     TestApp.AnswerFileDialog(tekst);
-                    Later(f, () =>
-                    {
-                        TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
-                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
-                    });
+                    TestApp.Click(TestApp.Get<Control>(f, "wybierzButton"));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
                 TestApp.Click(form, "zdjecieButton_Click");
                 TestApp.AssertAllAnswered();
@@ -410,12 +404,6 @@ namespace Welvevia.Tests
             Konfiguracja.setval("Ręczna szerokość kolumn", false);
             TestApp.ResetDb();
         }
-
-        /// <summary>
-        /// Runs a click that opens another modal window after the answer returns: Mono fires no
-        /// timer tick while one is still running.
-        /// </summary>
-        private static void Later(Form f, Action click) => f.BeginInvoke(click);
 
         private static DataGridViewRow Row(DataGridView grid, long id) =>
             grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells["osoba_id"].Value, id));

@@ -83,12 +83,6 @@ namespace Welvevia.Tests
 
         private static string Dane(string nazwa) => (string)AppDomain.CurrentDomain.GetData(nazwa);
 
-        /// <summary>
-        /// Clicks once the answer has returned: a message box the click opens can then be answered
-        /// (the answering timer does not tick while an answer runs).
-        /// </summary>
-        private static void Kliknij(Form f, string przycisk) => f.BeginInvoke((Action)(() => TestApp.Click(TestApp.Get<Control>(f, przycisk))));
-
         // ---- the jobs
 
         [Fact]
@@ -97,12 +91,12 @@ namespace Welvevia.Tests
             NastepnyStart(() =>
             {
                 var seen = new List<string>();
-                TestApp.Answer<FormActivation>(f => Kliknij(f, "okButton"));                  // no key yet
+                TestApp.Answer<FormActivation>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));                  // no key yet
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormActivation>(f =>
                 {
                     TestApp.Get<TextBox>(f, "kluczTextBox").Text = "ABCD-1234";
-                    Kliknij(f, "okButton");
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
                 TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 using (var form = new Form_Main())

@@ -195,7 +195,8 @@ namespace Welvevia.Tests
                     var open = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && answers.Peek().match(f));
                     if (open == null) return;
                     var a = answers.Dequeue();
-                    a.act(open);
+                    // posted, so that a window the answer opens (a message box) is answered in turn
+                    open.BeginInvoke((Action)(() => a.act(open)));
                 };
             }
             timer.Start();
