@@ -172,47 +172,15 @@ namespace Welvevia.Tests
         {
             TestApp.ResetDb();
             var stara = new DateTime(2026, 9, 30);
-            var nowa = new DateTime(2027, 9, 30);
+            var nowa = DateTime.Today.AddYears(1);
             var osoby = new[] { OsobaZeZdjeciem("Jan", "Kowalski"), OsobaZeZdjeciem("Ola", "Nowak") };
+            var bez = TestApp.AddOsoba("Ewa", "Bezkarty");
             var legit = osoby.Select((o, i) => Legitymacja(o, i + "/2026")).ToArray();
             foreach (var l in legit)
                 TestApp.Sql("insert into hologramy (pula, legit_id, wydany) values (@p0, @p1, @p0)", stara, l);
             for (int i = 0; i < 3; i++)
-                TestApp.Sql("insert into hologramy (pula) values (@p0)", i < 2 ? nowa : new DateTime(2028, 9, 30));
-            using (var form = TestApp.OpenMain())
-            {
-                Wybierz(form, osoby[0]);
-                Wybierz(form, osoby.Cast<object>().ToArray());
-                TestApp.Answer<FormPrzedluz>(f =>
-                {
-                    TestApp.Select(TestApp.Grid(f, "hologramyDataGridView"), "Data ważności", nowa);
-                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
-                });
-                TestApp.AnswerMessageBox(DialogResult.Yes);
-                TestApp.Click(form, "przedluzButton_Click");
-                TestApp.AssertAllAnswered();
-            }
-            foreach (var l in legit)
-            {
-                var nowy = TestApp.Sql("select id from hologramy where legit_id = @p0 and pula = @p1 and wydany is not null and deactivated is null", l, nowa);
-                Assert.NotNull(nowy);
-                Assert.Equal(1, TestApp.Count("hologramy", "legit_id = @p0 and pula = @p1 and deactivated is not null and nastepny = @p2", l, stara, nowy));
-            }
-            Assert.Equal(1, TestApp.Count("hologramy", "legit_id is null"));
-        }
-
-        [Fact]
-        public void PrzedluzTakesExtendedPeopleOutOfAViewOfInvalidCards()
-        {
-            TestApp.ResetDb();
-            var stara = new DateTime(2026, 9, 30);
-            var nowa = DateTime.Today.AddYears(1);
-            var osoby = new[] { OsobaZeZdjeciem("Jan", "Kowalski"), OsobaZeZdjeciem("Ola", "Nowak") };
-            var bez = TestApp.AddOsoba("Ewa", "Bezkarty");
-            foreach (var l in osoby.Select((o, i) => Legitymacja(o, i + "/2026")))
-                TestApp.Sql("insert into hologramy (pula, legit_id, wydany) values (@p0, @p1, @p0)", stara, l);
-            for (int i = 0; i < 2; i++)
-                TestApp.Sql("insert into hologramy (pula) values (@p0)", nowa);
+                TestApp.Sql("insert into hologramy (pula) values (@p0)", i < 2 ? nowa : nowa.AddYears(1));
+            // a view of invalid cards: the extended people leave it
             string filtr = Konfiguracja.getString("filtr osoby datagrid");
             Konfiguracja.setval("filtr osoby datagrid", " AND (h.pula is NULL OR h.pula<DATETIME('now'))");
             try
@@ -232,13 +200,19 @@ namespace Welvevia.Tests
                     var grid = TestApp.Grid(form, "osobyDataGridView");
                     Assert.Equal(new object[] { bez }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value).ToArray());
                 }
-                Assert.Equal(3L, TestApp.Count("osoby"));
-                Assert.Equal(0L, TestApp.Count("hologramy", "legit_id is null"));
             }
             finally
             {
                 Konfiguracja.setval("filtr osoby datagrid", filtr);
             }
+            foreach (var l in legit)
+            {
+                var nowy = TestApp.Sql("select id from hologramy where legit_id = @p0 and pula = @p1 and wydany is not null and deactivated is null", l, nowa);
+                Assert.NotNull(nowy);
+                Assert.Equal(1, TestApp.Count("hologramy", "legit_id = @p0 and pula = @p1 and deactivated is not null and nastepny = @p2", l, stara, nowy));
+            }
+            Assert.Equal(1, TestApp.Count("hologramy", "legit_id is null"));
+            Assert.Equal(3L, TestApp.Count("osoby"));
         }
 
         [Fact]
