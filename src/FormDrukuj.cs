@@ -516,7 +516,7 @@ namespace Welvevia
         private void PrintPageNauczyciel(object sender, PrintPageEventArgs e)
         {
             // skala m
-            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+            e.Graphics.PageUnit = GraphicsUnit.Point; // the millimetres times mm: libgdiplus places text in points, not millimetres
 
             // Awers
             Font drukFont = new Font("Arial", 8, FontStyle.Bold);
@@ -529,18 +529,18 @@ namespace Welvevia
             {
                 // nazwisko
                 e.Graphics.DrawString(NANazwiskoLabel.Text, drukFont, Brushes.Black,
-                          px + 24, py + 21.5F);
+                          mm * (px + 24), mm * (py + 21.5F));
                 // imię
                 e.Graphics.DrawString(NAImieLabel.Text, drukFont, Brushes.Black,
-                          px + 24, py + 27.5F);
+                          mm * (px + 24), mm * (py + 27.5F));
                 // data wydania
                 e.Graphics.DrawString(NADataWydaniaLabel.Text, drukFont, Brushes.Black,
-                          px + 24, py + 33.4F);
+                          mm * (px + 24), mm * (py + 33.4F));
                 // numer
                 e.Graphics.DrawString(NANrLabel.Text, drukFont, Brushes.Black,
-                          px + 24, py + 39.3F);
+                          mm * (px + 24), mm * (py + 39.3F));
                 // zdjecie
-                e.Graphics.DrawImage(NAZdjeciePictureBox.Image, px + 2, py + 18, 20F, 25.71F);
+                e.Graphics.DrawImage(NAZdjeciePictureBox.Image, mm * (px + 2), mm * (py + 18), mm * 20F, mm * 25.71F);
                 // strona 2?
                 if ((aktTyp == "N") && drukarkaDwustronna && AwRewersRadioButton.Checked)
                 {
@@ -557,6 +557,11 @@ namespace Welvevia
                 e.HasMorePages = false;
             }
         }
+
+        /// <summary>
+        /// Points in a millimetre: the card routines draw their millimetre figures with PageUnit Point.
+        /// </summary>
+        internal const float mm = 72 / 25.4f;
 
         /// <summary>
         /// Offsets are stored in hundredths of a millimetre, so a setting of 150 shifts the
@@ -579,13 +584,13 @@ namespace Welvevia
         }
 
         /// <summary>
-        /// The reverse of a teacher's card, in millimetres: the second page here and the pages
-        /// of FormPredrukRewersow.
+        /// The reverse of a teacher's card, in millimetres drawn in points (PageUnit Point): the
+        /// second page here and the pages of FormPredrukRewersow.
         /// </summary>
         internal static void RewersNauczyciela(Graphics g, string nazwaSzkoly, float px, float py)
         {
             // nazwa szkoły dla nauczycieli - druga strona
-            var rect1 = new RectangleF(px + 5, py + 9, 65, 15);
+            var rect1 = new RectangleF(mm * (px + 5), mm * (py + 9), mm * 65, mm * 15);
             Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
             g.DrawString(nazwaSzkoly, naFont, Brushes.Black,
                rect1, StringFormat.GenericTypographic);
@@ -594,7 +599,7 @@ namespace Welvevia
         private void PrintPageUczen(object sender, PrintPageEventArgs e)
         {
             // skala m
-            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+            e.Graphics.PageUnit = GraphicsUnit.Point; // the millimetres times mm: libgdiplus places text in points, not millimetres
 
             // Awers
             Font drukFont = new Font("Arial", 8, FontStyle.Bold);
@@ -604,32 +609,32 @@ namespace Welvevia
             bool dlugiNumer = Konfiguracja.getBool("blankiet - długi numer legitymacji");
             // imie i nazwisko
             e.Graphics.DrawString(imieINazwiskoLabel.Text, drukFont, Brushes.Black,
-                      px + 28, py + 16);
+                      mm * (px + 28), mm * (py + 16));
             // data ur
             e.Graphics.DrawString(dataUrodzeniaLabel.Text, drukFont, Brushes.Black,
-                      px + 28, py + 23);
+                      mm * (px + 28), mm * (py + 23));
             // dyrekcja
             e.Graphics.DrawString(dyrektorSzkolyLabel.Text, drukFont, Brushes.Black,
-                      px + 28, py + 40);
+                      mm * (px + 28), mm * (py + 40));
             // data wydania
             e.Graphics.DrawString(dataWydaniaLabel.Text, drukFont, Brushes.Black,
-                      px + 28 + (dlugiNumer? 10 : 0), py + 47);
+                      mm * (px + 28 + (dlugiNumer? 10 : 0)), mm * (py + 47));
             // data numer
             e.Graphics.DrawString(nrLabel.Text, drukFont, Brushes.Black,
-                      px + 10, py + 47);
+                      mm * (px + 10), mm * (py + 47));
             // pesel
             e.Graphics.DrawString(numerPESELLabel.Text, drukFont, Brushes.Black,
-                      px + 56, py + 22);
+                      mm * (px + 56), mm * (py + 22));
             // nazwa szkoły
-            var rect1 = new RectangleF(px + 28, py + 28, 57, 11);
+            var rect1 = new RectangleF(mm * (px + 28), mm * (py + 28), mm * 57, mm * 11);
             Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
-            // The page unit is millimetres, so the 57 x 11 rectangle and the measured text size
-            // are compared in millimetres.
+            // The page unit is points, so the 57 x 11 mm rectangle and the measured text size
+            // are compared in points.
             FitTextInRectangleFontSize(e.Graphics, nazwaIAdresSzkolyLabel.Text, ref naFont, rect1, 8, 5);
             e.Graphics.DrawString(nazwaIAdresSzkolyLabel.Text, naFont, Brushes.Black,
                rect1, StringFormat.GenericTypographic);
             // zdjecie
-            e.Graphics.DrawImage(zdjeciePictureBox.Image, px + 5, py + 17, 19F, 26F);
+            e.Graphics.DrawImage(zdjeciePictureBox.Image, mm * (px + 5), mm * (py + 17), mm * 19F, mm * 26F);
         }
 
         /// <summary>

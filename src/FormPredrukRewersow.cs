@@ -69,7 +69,7 @@ namespace Welvevia
         /// </summary>
         private void PrintPageRewers(object sender, PrintPageEventArgs e)
         {
-            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+            e.Graphics.PageUnit = GraphicsUnit.Point; // RewersNauczyciela draws its millimetres in points
             FormDrukuj.Offsety(out float px, out float py);
             FormDrukuj.RewersNauczyciela(e.Graphics, Konfiguracja.NazwaPelna?.ToUpper(), px, py);
             e.HasMorePages = ++wydrukowane < liczba;

@@ -45,27 +45,37 @@ namespace Welvevia.Tests
                 TestApp.Sql("insert into blankiety (pula_id, nr) values ((select max(id) from pule_blankietow), @p0)", nr);
         }
 
-        // the texts of the PDFs cups-pdf writes to ~/PDF after 'od', waiting (bounded) until 'ile' of them hold 'znak'
-        private static List<string> Wydruki(DateTime od, string znak, int ile)
+        // the texts of the PDFs cups-pdf writes to ~/PDF after 'od', waiting (bounded) until 'ile' of them hold 'znak';
+        // with opcje "-bbox" each word comes with its box in points
+        private static List<string> Wydruki(DateTime od, string znak, int ile, string opcje = "")
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             var teksty = new List<string>();
             for (var koniec = DateTime.Now.AddSeconds(60); DateTime.Now < koniec && teksty.Count < ile; System.Threading.Thread.Sleep(500))
                 teksty = (Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0])
-                    .Where(f => File.GetLastWriteTime(f) >= od).Select(PdfText).Where(t => t.Contains(znak)).ToList();
+                    .Where(f => File.GetLastWriteTime(f) >= od).Select(f => PdfText(f, opcje)).Where(t => t.Contains(znak)).ToList();
             Assert.Equal(ile, teksty.Count);
             return teksty;
         }
 
-        private static string PdfText(string pdf)
+        private static string PdfText(string pdf, string opcje)
         {
-            var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            var psi = new System.Diagnostics.ProcessStartInfo("pdftotext", opcje + " \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             using (var p = System.Diagnostics.Process.Start(psi))
             {
                 string t = p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
                 return t;
             }
+        }
+
+        // the top left corner of the word's box in a "-bbox" text, in millimetres from the page's corner
+        private static PointF Miejsce(string bbox, string slowo)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(bbox, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>" + slowo + "</word>");
+            Assert.True(m.Success, slowo);
+            Func<int, float> mm = i => float.Parse(m.Groups[i].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4f / 72;
+            return new PointF(mm(1), mm(2));
         }
 
         // the school's name Konfiguracja read at start (from the database's szkola table), set for one test
@@ -148,23 +158,43 @@ namespace Welvevia.Tests
             Konfiguracja.setval("blankiety po wydruku", true);
             Konfiguracja.setval("blankiet - duże imie nazwisko", false);
             Konfiguracja.setval("blankiet - duże dyrektor", false);
+            // the print is shifted 1.5 mm right and 2 mm down
+            Konfiguracja.setval("blankiet - offset poziom uczen", 150);
+            Konfiguracja.setval("blankiet - offset pion uczen", 200);
             var od = DateTime.Now.AddSeconds(-1);
-            using (var form = TestApp.OpenMain())
+            try
             {
-                Wybierz(form, o1, o2);
-                for (int i = 0; i < 2; i++)
+                using (var form = TestApp.OpenMain())
                 {
+                    Wybierz(form, o1, o2);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
+                        TestApp.Answer<FormBlankiet>(f => f.DialogResult = DialogResult.Cancel);
+                    }
                     TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
-                    TestApp.Answer<FormBlankiet>(f => f.DialogResult = DialogResult.Cancel);
+                    TestApp.Click(form, "drukujButton_Click");
+                    TestApp.AssertAllAnswered();
                 }
-                TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
-                TestApp.Click(form, "drukujButton_Click");
-                TestApp.AssertAllAnswered();
+            }
+            finally
+            {
+                Konfiguracja.setval("blankiet - offset poziom uczen", 0);
+                Konfiguracja.setval("blankiet - offset pion uczen", 0);
             }
             Assert.Equal(2, TestApp.Count("legitymacje", "id in (@p0, @p1) and data_druku is not null and date(wydana) = date('now', 'localtime')", l1, l2));
             var teksty = Wydruki(od, "/2026", 2);
             Assert.Contains(teksty, t => t.Contains("Jan Kowalski") && t.Contains("11/2026") && t.Contains("01234567890") && t.Contains(DateTime.Today.ToString("dd.MM.yyyy")));
             Assert.Contains(teksty, t => t.Contains("Ola Wiśniewska") && t.Contains("12/2026") && t.Contains("Anna Dyrektorka"));
+            Assert.All(teksty, t => Assert.Contains("Testowie", t));
+            // the name at 28 x 16 mm and the number at 10 x 47 mm, with the offset
+            string bbox = Wydruki(od, "11/2026", 1, "-bbox")[0];
+            var imie = Miejsce(bbox, "Jan");
+            var numer = Miejsce(bbox, "11/2026");
+            Assert.InRange(imie.X, 29.5 - 0.5, 29.5 + 0.5);
+            Assert.InRange(imie.Y, 18 - 0.5, 18 + 1);
+            Assert.InRange(numer.X, 11.5 - 0.5, 11.5 + 0.5);
+            Assert.InRange(numer.Y, 49 - 0.5, 49 + 1);
         }
 
         [Fact]
