@@ -30,6 +30,12 @@ namespace Welvevia
 
         private void okButton_Click(object sender, System.EventArgs e)
         {
+            // the name is printed on every student card, so an empty one is not stored
+            if (dyrektorTextBox.Text.Trim() == "")
+            {
+                System.Windows.Forms.MessageBox.Show("Nie podano nazwiska Dyrektora!", this.Text);
+                return;
+            }
             this.DialogResult = FormActivation.ZapiszSzkole(Konfiguracja.DbConnectionString, new Dictionary<string, string> { { "dyrektor", dyrektorTextBox.Text.Trim() } })
                 ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Abort;
             this.Close();

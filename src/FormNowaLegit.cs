@@ -191,8 +191,9 @@ namespace Welvevia
 
         private void OKButton_Click(object sender, EventArgs e)
         {
+            // Setting the result closes the dialog; a Close() after it would close it again under
+            // Mono once FormClosing has cancelled the first close.
             DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void cancelButton_Click(object sender, EventArgs e)

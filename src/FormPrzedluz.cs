@@ -80,7 +80,6 @@ namespace Welvevia
         private void okButton_Click(object sender, System.EventArgs e)
         {
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.Close();
         }
 
         private void anulujButton_Click(object sender, System.EventArgs e)

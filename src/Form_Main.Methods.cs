@@ -375,7 +375,7 @@ namespace Welvevia
                 else
                 {
                     niewaznaCheckBox.CheckState = CheckState.Unchecked;
-                    koniecWaznosciCheckBox.CheckState = ( dataWazn.AddDays( 30 ) < DateTime.Now ) ?
+                    koniecWaznosciCheckBox.CheckState = ( dataWazn < DateTime.Now.AddDays( 30 ) ) ?
                     					                 CheckState.Checked :
                                                          CheckState.Unchecked;
                 }
@@ -443,14 +443,14 @@ namespace Welvevia
 
             // Deleting is offered for archived people or people without active cards. Archiving is
             // offered for active people who still have active cards.
-            usunięteOsobyToolStripMenuItem.Enabled =
+            usuńToolStripMenuItem.Enabled =
             usunOsobeButton.Enabled = ( OsobaArch || CannotDelete );
 
             usunOsobeButton.PrimaryColor = (OsobaArch || CannotDelete ) ? colorMenuBlack : Color.LightGray;
 
             usunOsobeButton.Visible = OsobaArch || CannotDelete;
 
-            archiwalneOsobyToolStripMenuItem.Enabled =
+            archiwizujToolStripMenuItem.Enabled =
             archiwizujButton.Enabled = OsobaAkt && !CannotDelete;
 
             archiwizujButton.PrimaryColor = (OsobaAkt && !CannotDelete) ? colorMenuBlack : Color.LightGray;

@@ -609,13 +609,13 @@ namespace Welvevia
             
             // A printable key pressed elsewhere starts a filter. Focus moves to the box and the
             // text is replaced by that character. SuppressKeyPress stops it being typed twice, and
-            // {RIGHT} moves the caret after it.
+            // the caret is put after it.
             if (c == "" || c == "edit function") { return; }
                 this.ActiveControl = filterTextBox;
                 e.Handled = true;
                 e.SuppressKeyPress = true;
                 filterTextBox.Text = c;
-                SendKeys.Send("{RIGHT}");       
+                filterTextBox.SelectionStart = c.Length;
         }
 
         private string CustomKeyCodeConverter(KeyEventArgs e)

@@ -150,7 +150,8 @@ namespace ReaLTaiizor.Controls
 
             protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
             {
-                if (e.Item.Selected) e.TextColor = strip.SelectedTextColor;
+                if (!e.Item.Enabled) e.TextColor = Color.Gray;
+                else if (e.Item.Selected) e.TextColor = strip.SelectedTextColor;
                 base.OnRenderItemText(e);
             }
         }

@@ -92,6 +92,12 @@ namespace Welvevia.Tests
             {
                 Wybierz(form, osoba);
                 var seen = new List<string>();
+                // refused twice, the dialog stays open: No to the question, then no number
+                TestApp.Answer<FormNowaLegit>(f => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
+                TestApp.AnswerMessageBox(DialogResult.No, seen);
+                TestApp.Answer<FormNowaLegit>(f => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
+                TestApp.AnswerMessageBox(DialogResult.Yes, seen);
+                TestApp.AnswerMessageBox(DialogResult.OK, seen);
                 TestApp.Answer<FormNowaLegit>(f =>
                 {
                     TestApp.Get<TextBox>(f, "nrTextBox").Text = "7/2026";
@@ -100,8 +106,10 @@ namespace Welvevia.Tests
                 TestApp.AnswerMessageBox(DialogResult.Yes, seen);
                 TestApp.Click(form, "nowaLegitymacjaButton_Click");
                 TestApp.AssertAllAnswered();
-                Assert.Contains("unieważni", seen.Single());
+                Assert.Contains("unieważni", seen.Last());
+                Assert.Equal("Nie podano numeru legitymacji!", seen[2]);
             }
+            Assert.Equal(2, TestApp.Count("legitymacje", "osoba_id = @p0", osoba));
             long nowa = (long)TestApp.Sql("select id from legitymacje where nr_legit = '7/2026' and osoba_id = @p0", osoba);
             Assert.Equal(nowa, TestApp.Sql("select nastepny from legitymacje where id = @p0", stara));
             Assert.Equal(1, TestApp.Count("legitymacje", "id = @p0 and deactivated is not null", stara));

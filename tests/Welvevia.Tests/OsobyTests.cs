@@ -204,7 +204,8 @@ namespace Welvevia.Tests
                 foreach (var (key, rest, expected) in new[] { (Keys.K, "owal", kowalski), (Keys.D9, "988", nowak), (Keys.D1, "2/", nowak) })
                 {
                     TestApp.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(key));
-                    filter.AppendText(rest);
+                    filter.SelectedText = rest; // typed at the caret
+                    Assert.EndsWith(rest, filter.Text);
                     Assert.Equal(new object[] { expected }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["osoba_id"].Value));
                     TestApp.Call(form, "FormMain_KeyDown", form, new KeyEventArgs(Keys.Escape));
                     Assert.Equal(2, grid.Rows.Count);
@@ -283,6 +284,45 @@ namespace Welvevia.Tests
                 Assert.Equal(CheckState.Indeterminate, TestApp.Get<CheckBox>(f, "brakBlankietuCheckBox").CheckState);
                 Assert.Equal(new[] { 1, 3 }, TestApp.Get<CheckedListBox>(f, "blankietyCheckedListBox").CheckedIndices.Cast<int>());
             }));
+        }
+
+        [Fact]
+        public void OsobaMenuOffersUsunAndArchiwizujAsTheButtonsDo()
+        {
+            Reset();
+            var bezLegitymacji = TestApp.AddOsoba("Jan", "Kowalski");
+            var zLegitymacja = TestApp.AddOsoba("Anna", "Nowak");
+            TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values ('1/2026', @p0)", zLegitymacja);
+            TestApp.Sql("insert into blankiety (nr, legit_id) values ('123', (select max(id) from legitymacje))");
+            using (var form = TestApp.OpenMain())
+            {
+                foreach (var (osoba, usun, archiwizuj) in new[] { (bezLegitymacji, true, false), (zLegitymacja, false, true) })
+                {
+                    TestApp.Select(TestApp.Grid(form, "osobyDataGridView"), "osoba_id", osoba);
+                    TestApp.Call(form, "RefreshOsobaRelatedViews", -1);
+                    Assert.Equal((usun, archiwizuj), (TestApp.Get<ToolStripMenuItem>(form, "usuńToolStripMenuItem").Enabled, TestApp.Get<ToolStripMenuItem>(form, "archiwizujToolStripMenuItem").Enabled));
+                }
+            }
+        }
+
+        [Fact]
+        public void CardValidForLessThan30DaysNeedsExtension()
+        {
+            Reset();
+            using (var form = TestApp.OpenMain())
+            {
+                foreach (var (dni, flaga) in new[] { (10, CheckState.Checked), (365, CheckState.Unchecked) })
+                {
+                    var osoba = TestApp.AddOsoba("Jan", "Kowalski" + dni);
+                    TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values (@p0, @p1)", dni + "/2026", osoba);
+                    TestApp.Sql("insert into hologramy (pula, legit_id, wydany) values (@p0, (select max(id) from legitymacje), @p1)", DateTime.Today.AddDays(dni), DateTime.Today);
+                    TestApp.Call(form, "ReloadOsobyFromDB");
+                    TestApp.Select(TestApp.Grid(form, "osobyDataGridView"), "osoba_id", osoba);
+                    TestApp.Call(form, "RefreshOsobaRelatedViews", -1);
+                    Assert.Equal(flaga, TestApp.Get<CheckBox>(form, "koniecWaznosciCheckBox").CheckState);
+                    Assert.Equal(flaga, TestApp.Get<CheckBox>(form, "fixWymagaPrzedluzeniaCheckBox").CheckState);
+                }
+            }
         }
 
         [Fact]

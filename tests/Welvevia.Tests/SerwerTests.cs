@@ -165,10 +165,19 @@ namespace Welvevia.Tests
         [Fact]
         public void DirectorNameIsStoredAndTheProgramRestarts()
         {
+            var seen = new List<string>();
             using (var form = TestApp.OpenMain())
             {
+                // a blank name is refused and the dialog stays open
                 TestApp.Answer<FormDyrektor>(f =>
                 {
+                    TestApp.Get<TextBox>(f, "dyrektorTextBox").Text = "  ";
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                });
+                TestApp.AnswerMessageBox(DialogResult.OK, seen);
+                TestApp.Answer<FormDyrektor>(f =>
+                {
+                    Assert.NotEqual("", TestApp.Sql("select value from szkola where name = 'dyrektor'"));
                     TestApp.Get<TextBox>(f, "dyrektorTextBox").Text = "Anna Nowak";
                     TestApp.Click(TestApp.Get<Control>(f, "okButton"));
                 });
@@ -177,6 +186,7 @@ namespace Welvevia.Tests
                 TestApp.AssertAllAnswered();
             }
             Assert.Equal("Anna Nowak", TestApp.Sql("select value from szkola where name = 'dyrektor'"));
+            Assert.Contains("Dyrektora", Assert.Single(seen));
         }
 
         [Fact]
