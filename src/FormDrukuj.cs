@@ -564,6 +564,14 @@ namespace Welvevia
         internal const float mm = 72 / 25.4f;
 
         /// <summary>
+        /// The school name's format: the flags and trimming of StringFormat.GenericTypographic in a
+        /// format of the program's own. Mono's DateTimePicker adds NoWrap to the shared
+        /// GenericTypographic when it paints, and the name then ran on one line past the card.
+        /// </summary>
+        internal static readonly StringFormat typograficzny = new StringFormat(
+            StringFormatFlags.FitBlackBox | StringFormatFlags.LineLimit | StringFormatFlags.NoClip) { Trimming = StringTrimming.None };
+
+        /// <summary>
         /// Offsets are stored in hundredths of a millimetre, so a setting of 150 shifts the
         /// print by 1.5 mm.
         /// </summary>
@@ -593,7 +601,7 @@ namespace Welvevia
             var rect1 = new RectangleF(mm * (px + 5), mm * (py + 9), mm * 65, mm * 15);
             Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
             g.DrawString(nazwaSzkoly, naFont, Brushes.Black,
-               rect1, StringFormat.GenericTypographic);
+               rect1, typograficzny);
         }
 
         private void PrintPageUczen(object sender, PrintPageEventArgs e)
@@ -632,7 +640,7 @@ namespace Welvevia
             // are compared in points.
             FitTextInRectangleFontSize(e.Graphics, nazwaIAdresSzkolyLabel.Text, ref naFont, rect1, 8, 5);
             e.Graphics.DrawString(nazwaIAdresSzkolyLabel.Text, naFont, Brushes.Black,
-               rect1, StringFormat.GenericTypographic);
+               rect1, typograficzny);
             // zdjecie
             e.Graphics.DrawImage(zdjeciePictureBox.Image, mm * (px + 5), mm * (py + 17), mm * 19F, mm * 26F);
         }

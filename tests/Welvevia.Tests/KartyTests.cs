@@ -27,13 +27,16 @@ namespace Welvevia.Tests
             TestApp.Call(form, "osobyDataGridView_RowEnter", grid, new DataGridViewCellEventArgs(0, grid.CurrentRow.Index));
         }
 
+        // a school name too long for one line of the card
+        private const string DlugaNazwaSzkoly = "Szkoła Podstawowa nr 5 im. Marii Konopnickiej, ul. Długa 1, 80-001 Testowo";
+
         // a card of the person with its details, straight into the database
         private static long Legitymacja(long osoba, string nr, string rodzaj = "U1", string zdjecie = null)
         {
             TestApp.Sql("insert into legitymacje (nr_legit, osoba_id) values (@p0, @p1)", nr, osoba);
             long id = (long)TestApp.Sql("select max(id) from legitymacje");
             TestApp.Sql("insert into legitymacje_details (legit_id, zdjecie, imie, nazwisko, pesel, data_urodz, blankiet, dyrektor, nazwa_szkoly) " +
-                "select @p0, coalesce(@p1, zdjecie), imie, nazwisko, pesel, data_urodz, rodzaj, 'Anna Dyrektorka', 'Szkoła Podstawowa nr 5 w Testowie' from osoby where id = @p2", id, zdjecie, osoba);
+                "select @p0, coalesce(@p1, zdjecie), imie, nazwisko, pesel, data_urodz, rodzaj, 'Anna Dyrektorka', @p3 from osoby where id = @p2", id, zdjecie, osoba, DlugaNazwaSzkoly);
             return id;
         }
 
@@ -69,13 +72,13 @@ namespace Welvevia.Tests
             }
         }
 
-        // the top left corner of the word's box in a "-bbox" text, in millimetres from the page's corner
-        private static PointF Miejsce(string bbox, string slowo)
+        // the word's box in a "-bbox" text, in millimetres from the page's corner
+        private static RectangleF Ramka(string bbox, string slowo)
         {
-            var m = System.Text.RegularExpressions.Regex.Match(bbox, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\"[^>]*>" + slowo + "</word>");
+            var m = System.Text.RegularExpressions.Regex.Match(bbox, "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">" + System.Text.RegularExpressions.Regex.Escape(slowo) + "</word>");
             Assert.True(m.Success, slowo);
             Func<int, float> mm = i => float.Parse(m.Groups[i].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4f / 72;
-            return new PointF(mm(1), mm(2));
+            return RectangleF.FromLTRB(mm(1), mm(2), mm(3), mm(4));
         }
 
         // the school's name Konfiguracja read at start (from the database's szkola table), set for one test
@@ -174,6 +177,15 @@ namespace Welvevia.Tests
             {
                 using (var form = TestApp.OpenMain())
                 {
+                    // Nowa legitymacja opened and cancelled first: under Mono its date picker, once
+                    // painted, adds NoWrap to the shared StringFormat.GenericTypographic
+                    Wybierz(form, o2);
+                    TestApp.Answer<FormNowaLegit>(f =>
+                    {
+                        TestApp.Get<Control>(f, "dataWydanDateTimePicker").Refresh();
+                        TestApp.Click(TestApp.Get<Control>(f, "cancelButton"));
+                    });
+                    TestApp.Click(form, "nowaLegitymacjaButton_Click");
                     Wybierz(form, o1, o2);
                     for (int i = 0; i < 2; i++)
                     {
@@ -194,11 +206,18 @@ namespace Welvevia.Tests
             var teksty = Wydruki(od, "/2026", 2);
             Assert.Contains(teksty, t => t.Contains("Jan Kowalski") && t.Contains("11/2026") && t.Contains("01234567890") && t.Contains(DateTime.Today.ToString("dd.MM.yyyy")));
             Assert.Contains(teksty, t => t.Contains("Ola Wiśniewska") && t.Contains("12/2026") && t.Contains("Anna Dyrektorka"));
-            Assert.All(teksty, t => Assert.Contains("Testowie", t));
+            // on each card the school name wraps inside its 57 x 11 mm box at 28 x 28 mm, with the offset
+            var bboxy = Wydruki(od, "/2026", 2, "-bbox");
+            foreach (var b in bboxy)
+            {
+                var slowa = DlugaNazwaSzkoly.Split(' ').Select(s => Ramka(b, s)).ToList();
+                Assert.True(slowa.Select(r => r.Top).Distinct().Count() > 1, "one line");
+                Assert.All(slowa, r => Assert.True(r.Left >= 29.5 - 0.5 && r.Right <= 29.5 + 57 && r.Top >= 30 - 0.5 && r.Bottom <= 30 + 11, r.ToString()));
+            }
             // the name at 28 x 16 mm and the number at 10 x 47 mm, with the offset
-            string bbox = Wydruki(od, "11/2026", 1, "-bbox")[0];
-            var imie = Miejsce(bbox, "Jan");
-            var numer = Miejsce(bbox, "11/2026");
+            string bbox = bboxy.Single(t => t.Contains("11/2026"));
+            var imie = Ramka(bbox, "Jan");
+            var numer = Ramka(bbox, "11/2026");
             Assert.InRange(imie.X, 29.5 - 0.5, 29.5 + 0.5);
             Assert.InRange(imie.Y, 18 - 0.5, 18 + 1);
             Assert.InRange(numer.X, 11.5 - 0.5, 11.5 + 0.5);
