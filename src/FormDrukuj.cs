@@ -147,7 +147,7 @@ namespace Welvevia
                 {
                     // Teacher cards use dashes and student cards use dots, matching the preview
                     // formats set in AktualizujPodgladLegit.
-                    dataWydaniaLabel.Text = now.ToString("dd-MM-yyyy");
+                    NADataWydaniaLabel.Text = now.ToString("dd-MM-yyyy");
                 }
                 else
                 {
@@ -176,9 +176,10 @@ namespace Welvevia
                                                  new Dictionary<string, string> { { "@druk", nowStr }, { "@id", aktLegitID } });
             }
             datyWydrukow[aktIndex] = now;
-            // The reverse was requested but the printer prints one side only, so the user is
-            // prompted with the reverse print dialog after the front is printed.
-            if (AwRewersRadioButton.Checked && !drukarkaDwustronna)
+            // The reverse of a teacher card was requested but the printer prints one side only, so
+            // the user is prompted with the reverse print dialog after the front is printed. A
+            // student card leaves the radio buttons as the last teacher card set them.
+            if (aktTyp == "N" && AwRewersRadioButton.Checked && !drukarkaDwustronna)
             {
                 var fp = new FormPredrukRewersow(true);
                 fp.ShowDialog();
@@ -390,6 +391,7 @@ namespace Welvevia
                         return false;
                     }
                     // zdjęcie
+                    zdjeciePictureBox.Image?.Dispose();
                     zdjeciePictureBox.Image = null;
                     if (aktLegit.TryGetValue("zdjecie", out nasz))
                     {
@@ -451,10 +453,11 @@ namespace Welvevia
                     }
                     else
                     {
-                        info = "niekompletne dane: nr legitymacji " + imieINazwiskoLabel.Text;
+                        info = "niekompletne dane: nr legitymacji " + NAImieLabel.Text + " " + NANazwiskoLabel.Text;
                         return false;
                     }
                     // zdjęcie
+                    NAZdjeciePictureBox.Image?.Dispose();
                     NAZdjeciePictureBox.Image = null;
                     if (aktLegit.TryGetValue("zdjecie", out nasz))
                     {
@@ -490,6 +493,7 @@ namespace Welvevia
             }
             catch
             {
+                info = "Błąd podglądu danych do druku dla legitymacji " + aktLegitID;
                 return false;
             }
         }
@@ -548,6 +552,7 @@ namespace Welvevia
                     // printer when front and back are selected.
                     e.HasMorePages = true;
                     isSecondPage = true;
+                    drukFont.Dispose();
                     return;
                 }
             }
@@ -556,6 +561,7 @@ namespace Welvevia
                 RewersNauczyciela(e.Graphics, nazwaIAdresSzkolyLabel.Text, px, py);
                 e.HasMorePages = false;
             }
+            drukFont.Dispose();
         }
 
         /// <summary>
@@ -599,9 +605,9 @@ namespace Welvevia
         {
             // nazwa szkoły dla nauczycieli - druga strona
             var rect1 = new RectangleF(mm * (px + 5), mm * (py + 9), mm * 65, mm * 15);
-            Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold);
-            g.DrawString(nazwaSzkoly, naFont, Brushes.Black,
-               rect1, typograficzny);
+            using (Font naFont = new Font("Arial Narrow", 8, FontStyle.Bold))
+                g.DrawString(nazwaSzkoly, naFont, Brushes.Black,
+                   rect1, typograficzny);
         }
 
         private void PrintPageUczen(object sender, PrintPageEventArgs e)
@@ -643,6 +649,8 @@ namespace Welvevia
                rect1, typograficzny);
             // zdjecie
             e.Graphics.DrawImage(zdjeciePictureBox.Image, mm * (px + 5), mm * (py + 17), mm * 19F, mm * 26F);
+            naFont.Dispose();
+            drukFont.Dispose();
         }
 
         /// <summary>
@@ -655,7 +663,9 @@ namespace Welvevia
         {
             do
             {
-                font = new Font(font.FontFamily, currentFontSize, font.Style);
+                Font poprzedni = font;
+                font = new Font(poprzedni.FontFamily, currentFontSize, poprzedni.Style);
+                poprzedni.Dispose();
                 SizeF size = g.MeasureString(text, font);
 
                 currentFontSize--;

@@ -190,8 +190,13 @@ namespace Welvevia
             parametry +=   " -img " + QuoteArg(Konfiguracja.ImgPath);
             parametry +=   " -f " + QuoteArg(plikCSV.FileName);
             parametry +=   " -src " + QuoteArg(selectPicsDlg.SelectedPath);
-            // blankietyName is filled in the same loop as the list box, so the indexes match. This
-            // lookup needs an item selected, because SelectedIndex is -1 otherwise.
+            // blankietyName is filled in the same loop as the list box, so the indexes match. With
+            // no item selected (SelectedIndex -1) the person is asked to choose one.
+            if (BlankietylistBox.SelectedIndex < 0)
+            {
+                MessageBox.Show("Wybierz typ legitymacji importowanych osób.", Text);
+                return;
+            }
             string blankiet = blankietyName[BlankietylistBox.SelectedIndex];
             // Enum names hold no spaces or quotes, so this value is passed without quoting.
             parametry +=   " -c " + blankiet;
@@ -205,15 +210,18 @@ namespace Welvevia
                 parametry += " -date " + date;
             }
 
-            Process process = new Process();
+            using Process process = new Process();
             process.StartInfo.FileName = importEXE;
             process.StartInfo.Arguments = parametry;
             process.StartInfo.UseShellExecute = false;
             process.StartInfo.RedirectStandardOutput = true;
             process.StartInfo.RedirectStandardError = true;
             process.Start();
+            // The error stream is read alongside, so a tool that fills it while its output is
+            // still being read does not wait on a full pipe.
+            var stderr = process.StandardError.ReadToEndAsync();
             stdouttextBox.Text = process.StandardOutput.ReadToEnd();
-            stderrTextBox.Text = process.StandardError.ReadToEnd();
+            stderrTextBox.Text = stderr.Result;
             // ExitCode can be read only after WaitForExit. Only exit code 0 sets the flag, and a
             // failed later run does not clear a flag set by an earlier successful one.
             process.WaitForExit();

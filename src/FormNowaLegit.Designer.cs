@@ -9,6 +9,11 @@ namespace Welvevia
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            // the photo loaded from its file in Load
+            if (disposing) {
+                zdjeciePictureBox?.Image?.Dispose();
+                NAZdjeciePictureBox?.Image?.Dispose();
+            }
             base.Dispose(disposing);
         }
 

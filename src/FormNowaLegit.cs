@@ -119,9 +119,9 @@ namespace Welvevia
                     imieINazwiskoLabel.Text = imieINazwiskoLabel.Text.ToUpper();
                 }
 
-                // This keeps the first 10 characters of the culture's date text and replaces '/'
-                // with '.', for example "05/03/2010 00:00:00" becomes "05.03.2010".
-                dataUrodzeniaLabel.Text = dataUrodz.Date.ToString().Substring(0, 10).Replace('/', '.');
+                // Day, month and year with dots, as on the printed card, whatever the culture's
+                // date text; for example 5 March 2010 becomes "05.03.2010".
+                dataUrodzeniaLabel.Text = dataUrodz.ToString("dd.MM.yyyy");
                 numerPESELLabel.Text = PESEL;
                 nazwaIAdresSzkolyLabel.Text = Konfiguracja.NazwaPelna;
                 if (Konfiguracja.getBool("blankiet - duże nazwa szkoły")) {

@@ -93,7 +93,7 @@ namespace Welvevia
                 liczba   = System.Convert.ToInt32(liczbaNumericUpDown.Value);
                 waznosc  = dataDateTimePicker.Value;
             }
-            else if (liczbaNumericUpDown.Value != 0 || dataDateTimePicker.Value != System.DateTime.Today)
+            else if (liczbaNumericUpDown.Value != 0 || dataDateTimePicker.Value != tempdate)
             {
                 // Any answer but Yes keeps the dialog open. This branch runs for Escape, Anuluj
                 // and the title-bar close alike.

@@ -23,6 +23,9 @@ namespace Welvevia
             {
                 components.Dispose();
             }
+            // the photo loaded from its file in Load
+            if (disposing)
+                zdjeciePictureBox?.Image?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -13,6 +13,9 @@ namespace Welvevia
 			{
 				components.Dispose();
 			}
+			// the photo loaded from its file in Load
+			if (disposing)
+				NAZdjeciePictureBox?.Image?.Dispose();
 			base.Dispose(disposing);
 		}
 

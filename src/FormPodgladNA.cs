@@ -157,6 +157,8 @@ namespace Welvevia
             }
             if (NAZdjeciePictureBox.Image == null)
                 info = "niekompletne dane: brak zdjęcia";
+            // Any missing field above left its message in info.
+            niekomplet = info != "";
 
             #endregion
 #region __REWERS__

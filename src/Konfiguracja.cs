@@ -607,7 +607,8 @@ namespace Welvevia
             {
                 // On first run the key is created and both dictionaries stay empty.
                 if (rkey == null)
-                    return Registry.CurrentUser.CreateSubKey(keyPath) == null ? false : true;
+                    using (RegistryKey nowy = Registry.CurrentUser.CreateSubKey(keyPath))
+                        return nowy == null ? false : true;
                 foreach (string key in rkey.GetValueNames())
                 {
                     object val = rkey.GetValue(key);

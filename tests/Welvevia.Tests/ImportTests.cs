@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -76,6 +77,10 @@ namespace Welvevia.Tests
                 Assert.True(f.dataModyfiy);
                 Assert.Equal(1, TestApp.Count("osoby", "nazwisko = 'Zielony' and zdjecie is null and rodzaj = 'U1'"));
             }
+            // more rejected rows than the error pipe holds while standard output is read
+            csv = Csv(new[] { "imie,nazwisko,pesel,data_urodz,zdjecie" }.Concat(Enumerable.Range(1, 1500).Select(i => "Adam,Nowy" + i + ",12230311111,2012-03-03,brak.jpg")).ToArray());
+            using (var f = Import(csv, ignoreMissing: false))
+                Assert.Contains("Wiersz 1501 (Adam Nowy1500): brak zdj", TestApp.Get<TextBox>(f, "stderrTextBox").Text);
         }
 
         [Fact]
@@ -88,6 +93,19 @@ namespace Welvevia.Tests
                 Assert.Contains("format pliku: dane.xlsx", TestApp.Get<TextBox>(f, "stderrTextBox").Text);
                 Assert.False(f.dataModyfiy);
                 Assert.Equal(0, TestApp.Count("osoby"));
+            }
+            // no card type chosen: the person is asked for one
+            using (var f = new FormImportDanych())
+            {
+                f.Show();
+                TestApp.Get<ListBox>(f, "BlankietylistBox").SelectedIndex = -1;
+                var seen = new List<string>();
+                AnswerFileDialogs(xlsx);
+                TestApp.AnswerMessageBox(DialogResult.OK, seen);
+                TestApp.Click(f, "importButton_Click");
+                TestApp.AssertAllAnswered();
+                Assert.Equal(new[] { "Wybierz typ legitymacji importowanych osób." }, seen);
+                Assert.Equal("", TestApp.Get<TextBox>(f, "stderrTextBox").Text);
             }
         }
 
