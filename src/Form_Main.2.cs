@@ -308,7 +308,7 @@ namespace Welvevia
 
         private void raportBlankietowToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            blankietToolStripMenuItem_Click(sender, e);
+            blankietyToolStripMenuItem_Click(sender, e);
         }
 
         private void kontaktToolStripMenuItem_Click(object sender, EventArgs e)
@@ -551,7 +551,7 @@ namespace Welvevia
                 return;
             string caption = "Nowa legitymacja";
             DataGridViewRow dgvr = osobyDataGridView.SelectedRows[0];//pierwszy z 1-elementowej tablicy
-            FormNowaLegit f = new FormNowaLegit(dgvr, legitymacjeDataGridView.Rows.Count);
+            using FormNowaLegit f = new FormNowaLegit(dgvr, legitymacjeDataGridView.Rows.Count);
             if (f.ShowDialog() != DialogResult.OK)
                 return;
 
@@ -685,11 +685,12 @@ namespace Welvevia
             bool success;
             var dbargs = new Dictionary<string, string> { { "@dataDeaktywacji", nowStr }, { "@id", rowLegit["legit_id"].ToString() } };
             success = DBLegitymacjeUpdate("UPDATE legitymacje set deactivated = @dataDeaktywacji where id = @id", dbargs);
-            // On a failed update the local card row still carries the invalidation date, and the
-            // person view below is still updated.
+            // On a failed update the card row drops the invalidation date and nothing else changes.
             if (!success)
             {
+                rowLegit.RejectChanges();
                 MessageBoxTimeoutError("Nieudana aktualizacja bazy, unieważenie legitymacji się nie powiodło", warning_caption, 20);
+                return;
             }
             ColorLegitymacje();
 
@@ -736,6 +737,8 @@ namespace Welvevia
 
             bool anyOsobyRowRemoved = false; //<-- refreshujemy widok tylko raz na końcu
             var selectedRows = osobyDataGridView.SelectedRows;
+            // Nobody selected: nothing to extend.
+            if (selectedRows.Count == 0) { return; }
             // The index to reselect once rows fall out of the filter. With rows 5, 6 and 7
             // selected (count 3) it is max(5 - 3, 7 - 3) = 4, whichever end SelectedRows lists
             // first. It is read before the loop because removals change the selection.

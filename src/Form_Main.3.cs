@@ -14,7 +14,7 @@ namespace Welvevia {
 	public partial class Form_Main : Form_Base {
 
 		private void blankietButton_Click(object sender, EventArgs e) {
-			var dialog = new FormBlankiet(legitymacjeDataGridView.SelectedRows[0], osobyDataGridView.SelectedRows[0].Cells["rodzaj"].Value.ToString());
+			using var dialog = new FormBlankiet(legitymacjeDataGridView.SelectedRows[0], osobyDataGridView.SelectedRows[0].Cells["rodzaj"].Value.ToString());
 			if(dialog.ShowDialog() != DialogResult.OK) { return; }          // na ewentualnych wyróżnikach wciąż pozostaw brak możliwości wydruku z uwagi na brak blankietu
 			if(osobyDataGridView.SelectedRows.Count != 1) { return; }       // zabezpieczenie przed wielokrotnym zaznaczeniem (tylko ostatni zaznaczony zostanie przetworzony)
 			var selrow = osobyDataGridView.SelectedRows[0];                 // aktualna zaznaczona osoba
@@ -48,8 +48,8 @@ namespace Welvevia {
 			dl.AcceptChanges();
 			selrow.Cells["nr_blankietu"].Value = dialog.NrBlankietu;
 			selrow.Cells["mifare"].Value = null;
-			// The person's active card count goes up by one.
-			selrow.Cells["aktywne_legit"].Value = Convert.ToInt32(selrow.Cells["aktywne_legit"].Value) + 1;
+			// The person's active card count goes up by one when the card had no blank before.
+			if(stary_blan == null) { selrow.Cells["aktywne_legit"].Value = Convert.ToInt32(selrow.Cells["aktywne_legit"].Value) + 1; }
 			osobyBinder.EndEdit();
 			ds.AcceptChanges();
 			var vis = DBOsobaMatchSqlFilter(oid);
@@ -142,15 +142,19 @@ namespace Welvevia {
 				// A negative result from the archiver is treated as failure and reported by the
 				// catch below.
 				if(ret < 0) { throw new Exception("Błąd ZIP"); }
-				// Temporary copies are removed from ImgPath; restore moves every *.db found there
-				// into the database folder, so leftovers would be carried along.
-				foreach(string f in Directory.GetFiles(Konfiguracja.ImgPath, "*.db")) {
-					File.Delete(f);
-				}
 				ok = true;
 			} catch(Exception) {
 				ok = false;
 			} finally {
+				// Temporary copies are removed from ImgPath, also after a failure; restore moves every
+				// *.db found there into the database folder, so leftovers would be carried along.
+				try {
+					foreach(string f in Directory.GetFiles(Konfiguracja.ImgPath, "*.db")) {
+						File.Delete(f);
+					}
+				} catch(Exception) {
+					ok = false;
+				}
 				Application.UseWaitCursor = false;
 				Cursor.Current = Cursors.Default;
 			}

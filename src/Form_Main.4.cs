@@ -114,17 +114,20 @@ namespace Welvevia
                     }
                 }
 
-                ((DataTable)osobyBinder.DataSource).AcceptChanges();
                 int r = osobyAdapter.DeleteCommand.ExecuteNonQuery();
 
                 osobyAdapter.DeleteCommand.CommandText = null;
                 osobyAdapter.DeleteCommand.Transaction.Commit();
+                // The rows the caller deleted leave the table once the database has removed them.
+                ((DataTable)osobyBinder.DataSource).AcceptChanges();
                 // true only if cmd removed at least one row.
                 return r > 0;
             }
             catch (Exception ex)
             {
                 osobyAdapter.DeleteCommand.Transaction.Rollback();
+                // The deleted rows come back: the database still holds them.
+                ((DataTable)osobyBinder.DataSource).RejectChanges();
                 return false;
             }
             finally

@@ -38,17 +38,9 @@ namespace Welvevia
                     legitymacjeAdapter.InsertCommand.Parameters.AddWithValue("@osoba_id", osobaId);
                     int result;
 
-                    // With pending edits in the bound table, Update pushes them through the
-                    // adapter's commands. Any affected-row count other than 1 then rolls
-                    // everything back.
-                    if (legitymacjeTable.GetChanges() != null)
-                    {
-                        result = legitymacjeAdapter.Update(legitymacjeTable);
-                    }
-                    else
-                    {
-                        result = legitymacjeAdapter.InsertCommand.ExecuteNonQuery();
-                    }
+                    // The card itself is inserted, whatever edits the bound table still holds. Any
+                    // affected-row count other than 1 rolls everything back.
+                    result = legitymacjeAdapter.InsertCommand.ExecuteNonQuery();
 
                     // Read the new card's row ID here, before the details insert replaces
                     // LastInsertRowId. It becomes the details row's legit_id, the previous card's
@@ -104,6 +96,7 @@ namespace Welvevia
                         if (result != 1)
                         {
                             transaction.Rollback();
+                            previousLegitDTrow.RejectChanges();
                             return -1;
                         }
 
@@ -120,6 +113,8 @@ namespace Welvevia
                 catch (Exception)
                 {
                     transaction.Rollback();
+                    // The previous card's row drops the invalidation the database did not keep.
+                    previousLegitDTrow?.RejectChanges();
                     return -1;
                 }
                 finally

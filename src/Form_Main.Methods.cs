@@ -18,6 +18,7 @@ namespace Welvevia
         private void FillLegitymacje( int osobaID )
         {
             hologramyDataGridView.Enabled = false;
+            legitymacjeAdapter.SelectCommand.Parameters.Clear();
             legitymacjeAdapter.SelectCommand.Parameters.AddWithValue( "@id" , osobaID );
 
             DataTable dt = new DataTable ();
@@ -60,6 +61,7 @@ namespace Welvevia
         //========================================================
         private void FillHologramy( int legitymacjaID )
         {
+            hologramyAdapter.SelectCommand.Parameters.Clear();
             hologramyAdapter.SelectCommand.Parameters.AddWithValue( "@id" , legitymacjaID );
 
             DataTable dt = new DataTable ();
@@ -95,7 +97,7 @@ namespace Welvevia
                 row.HeaderCell.Style.BackColor = Color.White;
             }
 
-            hologramyDataGridView.Visible = false;
+            hologramyDataGridView.Visible = true;
         }
 
 
@@ -115,7 +117,7 @@ namespace Welvevia
                     int height = e.RowBounds.Height;
                 }
             }
-            hologramyDataGridView.Visible = false;
+            hologramyDataGridView.Visible = true;
         }
 
         //=========================================================
@@ -124,6 +126,8 @@ namespace Welvevia
             // An empty or null file name clears the photo, and so does a name whose file is
             // missing under Konfiguracja.ImgPath.
             string path = string.IsNullOrEmpty( filename ) ? null : Path.Combine( Konfiguracja.ImgPath , filename );
+            // The previous photo is released before the box gets the next one.
+            zdjeciePictureBox.Image?.Dispose();
 
             if ( !string.IsNullOrEmpty( path ) && File.Exists( path ) )
             {
@@ -346,8 +350,9 @@ namespace Welvevia
                     naSerwerzeCheckBox.CheckState = ( cells[ "outsourcing" ].Value == DBNull.Value ) ?
                                                      CheckState.Unchecked :
                                                      CheckState.Checked;
-                    if ( cells[ "outsourcing" ].Value == DBNull.Value )
-                        niewydrukowanaCheckBox.CheckState = CheckState.Checked;
+                    niewydrukowanaCheckBox.CheckState = ( cells[ "outsourcing" ].Value == DBNull.Value ) ?
+                                                         CheckState.Checked :
+                                                         CheckState.Unchecked;
                 }
                 else
                 {

@@ -220,7 +220,7 @@ namespace Welvevia
             string currFilename = row.Cells["zdjecie"].Value.ToString();
             string key = row.Cells["Imię"].Value.ToString() + " " + row.Cells["Nazwisko"].Value.ToString();
 
-            FormZdjecie fz = new FormZdjecie(currFilename, key);
+            using FormZdjecie fz = new FormZdjecie(currFilename, key);
             DialogResult dr = fz.ShowDialog();
             if (dr == DialogResult.Abort)
             {
@@ -278,11 +278,11 @@ namespace Welvevia
             {
                 // Blank type "N" uses its own preview form.
                 if (legitymacjeDataGridView.SelectedRows[0].Cells["rodzaj_blankietu"].Value.ToString() == "N") {
-                    FormPodgladNA f = new FormPodgladNA(legit_id);
+                    using FormPodgladNA f = new FormPodgladNA(legit_id);
                     f.ShowDialog();
                     return;
                 }
-                FormPodglad fpd = new FormPodglad(legit_id);
+                using FormPodglad fpd = new FormPodglad(legit_id);
                 fpd.ShowDialog();
             }
         }
@@ -300,7 +300,7 @@ namespace Welvevia
         #region zdarzenia osoby datagrid
         private void filterButton_Click(object sender, EventArgs e)
         {
-            FormFiltry ff = new FormFiltry(Konfiguracja.getString("filtr osoby datagrid"));
+            using FormFiltry ff = new FormFiltry(Konfiguracja.getString("filtr osoby datagrid"));
             ff.ShowDialog();
             if (ff.DialogResult != DialogResult.OK)
             {

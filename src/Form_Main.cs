@@ -626,7 +626,7 @@ namespace Welvevia
             {
                 Color color = Konfiguracja.GetColor(Kolor.OK);
 
-                if (row.Cells["mifare"].Value == null) color = Konfiguracja.GetColor(Kolor.Mifare);
+                if (row.Cells["mifare"].Value == DBNull.Value) color = Konfiguracja.GetColor(Kolor.Mifare);
 
                 //termin
                 bool validDate = DateTime.TryParse(Convert.ToString(row.Cells["Data ważności"].Value), out DateTime waznyDo);

@@ -122,6 +122,18 @@ namespace Welvevia.Tests
             var legit = AddLegit(os, printed: true);
             using (var form = Open(os))
             {
+                // the database refuses the update: the card and the person stay as they were
+                TestApp.Sql("create trigger bez_zmian before update on legitymacje begin select raise(abort, 'odmowa'); end");
+                try
+                {
+                    TestApp.AnswerMessageBox(DialogResult.Yes);
+                    TestApp.Click(form, "uniewaznijButton_Click");
+                    TestApp.AssertAllAnswered();
+                }
+                finally { TestApp.Sql("drop trigger bez_zmian"); }
+                Assert.Equal(DBNull.Value, TestApp.Grid(form, "legitymacjeDataGridView").Rows[0].Cells["Data unieważnienia"].Value);
+                Assert.Equal(DBNull.Value, TestApp.Grid(form, "osobyDataGridView").SelectedRows[0].Cells["Data unieważnienia leg."].Value);
+
                 TestApp.AnswerMessageBox(DialogResult.Yes);
                 TestApp.Click(form, "uniewaznijButton_Click");
                 TestApp.AssertAllAnswered();
@@ -158,24 +170,28 @@ namespace Welvevia.Tests
             AddBlanks("U1", "B", "101");
             AddBlanks("N", "C", "201");
             TestApp.Sql("update blankiety set legit_id = @p0, wydany = datetime('now') where nr = '002'", legit);
-            var rows = new List<string>();
-            var marked = new List<string>();
             using (var form = Open(os))
             {
-                TestApp.Answer<FormRaportTest>(f =>
+                // Raporty > Blankiety and Blankiety > Raport
+                foreach (var menu in new[] { "blankietyToolStripMenuItem_Click", "raportBlankietowToolStripMenuItem_Click" })
                 {
-                    foreach (DataGridViewRow r in TestApp.Get<DataGridView>(f, "raportDataGridView").Rows)
+                    var rows = new List<string>();
+                    var marked = new List<string>();
+                    TestApp.Answer<FormRaportTest>(f =>
                     {
-                        rows.Add($"{r.Cells["Pula"].Value.ToString().Split(' ')[0]} {r.Cells["Nr blankietu"].Value} {r.Cells["Stan"].Value.ToString().Split(' ')[0]} {r.Cells["Legitymacja"].Value}");
-                        if (r.DefaultCellStyle.BackColor == Konfiguracja.GetColor(Kolor.selectedRow)) marked.Add((string)r.Cells["Nr blankietu"].Value);
-                    }
-                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
-                });
-                TestApp.Click(form, "blankietyToolStripMenuItem_Click");
-                TestApp.AssertAllAnswered();
+                        foreach (DataGridViewRow r in TestApp.Get<DataGridView>(f, "raportDataGridView").Rows)
+                        {
+                            rows.Add($"{r.Cells["Pula"].Value.ToString().Split(' ')[0]} {r.Cells["Nr blankietu"].Value} {r.Cells["Stan"].Value.ToString().Split(' ')[0]} {r.Cells["Legitymacja"].Value}");
+                            if (r.DefaultCellStyle.BackColor == Konfiguracja.GetColor(Kolor.selectedRow)) marked.Add((string)r.Cells["Nr blankietu"].Value);
+                        }
+                        TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                    });
+                    TestApp.Click(form, menu);
+                    TestApp.AssertAllAnswered();
+                    Assert.Equal(new[] { "A 001 wolny ", "A 002 wydany 1/2025 - Jan Kowalski", "B 101 wolny " }, rows);
+                    Assert.Equal(new[] { "002" }, marked);
+                }
             }
-            Assert.Equal(new[] { "A 001 wolny ", "A 002 wydany 1/2025 - Jan Kowalski", "B 101 wolny " }, rows);
-            Assert.Equal(new[] { "002" }, marked);
         }
 
         [Fact]
@@ -215,6 +231,40 @@ namespace Welvevia.Tests
                     var on = new[] { "blankiet", "drukuj", "uniewaznij" }.Where(b => TestApp.Get<Control>(form, b + "Button").Enabled);
                     Assert.Equal(enabled, string.Join(" ", on));
                 }
+            }
+        }
+
+        [Fact]
+        public void SelectingAPersonShowsTheirStickersAndFlags()
+        {
+            TestApp.ResetDb();
+            var lokalna = TestApp.AddOsoba("Jan", "Kowalski");
+            AddLegit(lokalna, printed: false);
+            var naSerwerze = TestApp.AddOsoba("Ewa", "Nowak");
+            var legit = AddLegit(naSerwerze, printed: false);
+            TestApp.Sql("insert into outsourcing default values");
+            TestApp.Sql("update legitymacje set outsourcing_id = (select max(id) from outsourcing) where id = @p0", legit);
+            using (var form = TestApp.OpenMain())
+            {
+                TestApp.Answer<FormActivation>(f => f.Close());
+                form.Show();
+                Application.DoEvents();
+                TestApp.AssertAllAnswered();
+                SelectOsoba(form, lokalna);
+                Assert.Equal(CheckState.Checked, TestApp.Get<CheckBox>(form, "niewydrukowanaCheckBox").CheckState);
+                SelectOsoba(form, naSerwerze);
+                // a card sent out for printing is not waiting to be printed here
+                Assert.Equal(CheckState.Unchecked, TestApp.Get<CheckBox>(form, "niewydrukowanaCheckBox").CheckState);
+                Assert.Equal(CheckState.Unchecked, TestApp.Get<CheckBox>(form, "fixNiewydrukowanaCheckBox").CheckState);
+
+                // with a licence the refresh leaves the grids shown; the card's stickers stay shown once filled and painted
+                TestApp.Call(form, "SwitchIndywidualPersonControls", TestApp.Grid(form, "osobyDataGridView").SelectedRows[0].Cells, null, null);
+                TestApp.Call(form, "FillHologramy", (int)legit);
+                var hologramy = TestApp.Grid(form, "hologramyDataGridView");
+                Assert.True(hologramy.Visible);
+                Assert.Equal(1, hologramy.Rows.Count);
+                hologramy.Refresh();
+                Assert.True(hologramy.Visible);
             }
         }
 

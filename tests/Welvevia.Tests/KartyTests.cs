@@ -94,6 +94,8 @@ namespace Welvevia.Tests
             using (var form = TestApp.OpenMain())
             {
                 Wybierz(form, osoba);
+                // an edit of the card table that is still pending
+                ((System.Data.DataTable)TestApp.Get<BindingSource>(form, "legitymacjeBinder").DataSource).Rows[0]["Data wydania"] = DateTime.Today;
                 var seen = new List<string>();
                 // refused twice, the dialog stays open: No to the question, then no number
                 TestApp.Answer<FormNowaLegit>(f => TestApp.Click(TestApp.Get<Control>(f, "OKButton")));
@@ -127,15 +129,17 @@ namespace Welvevia.Tests
             TestApp.ResetDb();
             long uczen = OsobaZeZdjeciem("Jan", "Kowalski");
             long nauczyciel = OsobaZeZdjeciem("Ewa", "Nowak", "N");
+            long bezZdjecia = TestApp.AddOsoba("Adam", "Bez", rodzaj: "N");
             long lu = Legitymacja(uczen, "7/2026", zdjecie: "JanKowalski.jpg");
             long ln = Legitymacja(nauczyciel, "N/3", zdjecie: "EwaNowak.jpg");
+            Legitymacja(bezZdjecia, "N/4");
             TestApp.Sql("insert into hologramy (pula, legit_id, deactivated, nastepny) values (@p0, @p1, @p0, 0)", new DateTime(2026, 9, 30), lu);
             TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), lu);
             TestApp.Sql("insert into hologramy (pula, legit_id) values (@p0, @p1)", new DateTime(2027, 9, 30), ln);
             Konfiguracja.setval("blankiet - duże imie nazwisko", false);
             using (var form = TestApp.OpenMain())
             {
-                string[] u = null, n = null;
+                string[] u = null, n = null, niekompletna = null;
                 Wybierz(form, uczen);
                 TestApp.Answer<FormPodglad>(f =>
                 {
@@ -146,13 +150,22 @@ namespace Welvevia.Tests
                 Wybierz(form, nauczyciel);
                 TestApp.Answer<FormPodgladNA>(f =>
                 {
-                    n = new[] { "NANazwiskoLabel", "NANrLabel", "hologram1Label" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
+                    n = new[] { "NANazwiskoLabel", "NANrLabel", "hologram1Label", "uniewaznionaLabel" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
+                    TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
+                });
+                TestApp.Click(form, "podgladButton_Click");
+                // a teacher's card without a photo is flagged incomplete
+                Wybierz(form, bezZdjecia);
+                TestApp.Answer<FormPodgladNA>(f =>
+                {
+                    niekompletna = new[] { "NANazwiskoLabel", "uniewaznionaLabel" }.Select(c => TestApp.Get<Label>(f, c)).Select(l => l.Visible + ":" + l.Text).ToArray();
                     TestApp.Click(TestApp.Get<Control>(f, "OKButton"));
                 });
                 TestApp.Click(form, "podgladButton_Click");
                 TestApp.AssertAllAnswered();
                 Assert.Equal(new[] { "True:Jan Kowalski", "True:7/2026", "True:NIEWAŻNE", "True:2027" }, u);
-                Assert.Equal(new[] { "True:NOWAK", "True:N/3", "True:2027" }, n);
+                Assert.Equal(new[] { "True:NOWAK", "True:N/3", "True:2027", "False:NIEKOMPLETNE" }, n);
+                Assert.Equal(new[] { "True:BEZ", "True:NIEKOMPLETNE" }, niekompletna);
             }
         }
 
@@ -276,9 +289,13 @@ namespace Welvevia.Tests
         public void DrukujTeacherCardOnOneSidedPrinterPrintsReverseAfterTheFront()
         {
             TestApp.ResetDb();
+            // a student's card, printed after the teacher's: no reverse for that one
+            long uczen = OsobaZeZdjeciem("Jan", "Kowalski");
+            long legitUcznia = Legitymacja(uczen, "7/2026", zdjecie: "JanKowalski.jpg");
             long osoba = OsobaZeZdjeciem("Ewa", "Nowak", "N");
             long legit = Legitymacja(osoba, "N/3", "N", "EwaNowak.jpg");
             Blankiety("N", "0001");
+            Blankiety("U1", "0002");
             Konfiguracja.setval("drukarka legitymacji", "PDF");
             Konfiguracja.setval("blankiet - druk dwustronny", false);
             Konfiguracja.setval("druk - czy drukowac rewers", true);
@@ -290,16 +307,17 @@ namespace Welvevia.Tests
             {
                 using (var form = TestApp.OpenMain())
                 {
-                    Wybierz(form, osoba);
+                    Wybierz(form, osoba, uczen);
                     TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Answer<FormPredrukRewersow>(f => TestApp.Click(TestApp.Get<Control>(f, "okButton")));
+                    TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Answer<FormDrukuj>(f => TestApp.Click(TestApp.Get<Control>(f, "DrukujButton")));
                     TestApp.Click(form, "drukujButton_Click");
                     TestApp.AssertAllAnswered();
                 }
             }
             finally { NazwaSzkoly(nazwa); }
-            Assert.Equal(1, TestApp.Count("legitymacje", "id = @p0 and data_druku is not null and wydana is not null", legit));
+            Assert.Equal(2, TestApp.Count("legitymacje", "id in (@p0, @p1) and data_druku is not null and wydana is not null", legit, legitUcznia));
             string awers = Wydruki(od, "N/3", 1)[0];
             Assert.Contains("NOWAK", awers);
             Assert.Contains("EWA", awers);
@@ -412,6 +430,16 @@ namespace Welvevia.Tests
                 tabela.Rows.Add(nowy);
                 nowy.AcceptChanges();
                 Assert.Equal(-1L, TestApp.Call(form, "DBPrzedluzWaznoscLegitymacji", new DateTime(2027, 9, 30), legit, stary, nowy));
+                // confirmed with nobody selected
+                TestApp.Grid(form, "osobyDataGridView").ClearSelection();
+                TestApp.Answer<FormPrzedluz>(f =>
+                {
+                    TestApp.Select(TestApp.Grid(f, "hologramyDataGridView"), "Data ważności", new DateTime(2028, 9, 30));
+                    TestApp.Click(TestApp.Get<Control>(f, "okButton"));
+                });
+                TestApp.AnswerMessageBox(DialogResult.Yes);
+                TestApp.Click(form, "przedluzButton_Click");
+                TestApp.AssertAllAnswered();
             }
             Assert.Equal(1, TestApp.Count("hologramy", "legit_id = @p0 and deactivated is null and nastepny is null", legit));
             Assert.Equal(1, TestApp.Count("hologramy", "legit_id is null"));
