@@ -28,7 +28,6 @@ namespace Welvevia
             {
                 try
                 {
-                    var legitymacjeTable = (DataTable)legitymacjeBinder.DataSource;
                     var legitLastInsertId = connection.LastInsertRowId;
 
                     legitymacjeAdapter.InsertCommand.CommandText = "INSERT INTO legitymacje (nr_legit, wydana, osoba_id) VALUES (@nr_legit, @wydana, @osoba_id)";
