@@ -523,7 +523,7 @@ namespace Welvevia
             e.Graphics.PageUnit = GraphicsUnit.Point; // the millimetres times mm: libgdiplus places text in points, not millimetres
 
             // Awers
-            Font drukFont = new Font("Arial", 8, FontStyle.Bold);
+            using Font drukFont = new Font("Arial", 8, FontStyle.Bold);
             // Teacher cards use the same student offset settings.
             Offsety(out float px, out float py);
             // With HasMorePages set, PrintPage runs again for the same job. isSecondPage then
@@ -552,7 +552,6 @@ namespace Welvevia
                     // printer when front and back are selected.
                     e.HasMorePages = true;
                     isSecondPage = true;
-                    drukFont.Dispose();
                     return;
                 }
             }
@@ -561,7 +560,6 @@ namespace Welvevia
                 RewersNauczyciela(e.Graphics, nazwaIAdresSzkolyLabel.Text, px, py);
                 e.HasMorePages = false;
             }
-            drukFont.Dispose();
         }
 
         /// <summary>
@@ -616,7 +614,7 @@ namespace Welvevia
             e.Graphics.PageUnit = GraphicsUnit.Point; // the millimetres times mm: libgdiplus places text in points, not millimetres
 
             // Awers
-            Font drukFont = new Font("Arial", 8, FontStyle.Bold);
+            using Font drukFont = new Font("Arial", 8, FontStyle.Bold);
             Offsety(out float px, out float py);
             // A long card number takes more room on the line at y 47, so the issue date drawn
             // after it is moved 10 mm to the right.
@@ -650,7 +648,6 @@ namespace Welvevia
             // zdjecie
             e.Graphics.DrawImage(zdjeciePictureBox.Image, mm * (px + 5), mm * (py + 17), mm * 19F, mm * 26F);
             naFont.Dispose();
-            drukFont.Dispose();
         }
 
         /// <summary>
