@@ -8,7 +8,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using static Welvevia.Helpers;
 
 namespace Welvevia {
 	public partial class Form_Main : Form_Base {

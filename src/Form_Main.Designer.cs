@@ -1,4 +1,3 @@
-using Welvevia.Properties;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Util;
 using System.Drawing;

@@ -30,15 +30,3 @@ namespace Welvevia
         Mifare, OK, ButtonEnabled, ButtonDisabled, selectedRow, MenuBlack
     }
 }
-
-namespace Welvevia
-{
-    // importowana przez Form_Main.3.cs (using static); nic z niej nie jest używane
-    internal static class Helpers { }
-}
-
-namespace Welvevia.Properties
-{
-    // przestrzeń importowana przez Form_Main.Designer.cs; nic z niej nie jest używane
-    internal static class Resources { }
-}
