@@ -58,8 +58,8 @@ namespace Welvevia.Tests
 
         /// <summary>
         /// Runs <paramref name="body"/> as the program after a restart: in a new application domain,
-        /// with the stand-in's address stored in szkola first (unless the test stored it). The address
-        /// and the package folder are there as Dane("url"), Dane("pakiety") and Dane("serwer.exe").
+        /// with the stand-in's address stored in szkola first (unless the test stored it). The address,
+        /// the package folder and the stand-in's path are there as Dane("url"), Dane("pakiety") and Dane("serwer.exe").
         /// </summary>
         private void NastepnyStart(CrossAppDomainDelegate body, bool zapiszAdres = true)
         {
