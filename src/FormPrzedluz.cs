@@ -31,7 +31,7 @@ namespace Welvevia
         private ReaLTaiizor.Controls.HopeRoundButton anulujButton;
         private System.Windows.Forms.Button           technicalOkButton;
         private ReaLTaiizor.Controls.PoisonDataGridView hologramyDataGridView;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label wybierzPuleLabel;
 
         // ── Konstruktor i zdarzenia ───────────────────────────────────────────────
 
@@ -177,7 +177,7 @@ namespace Welvevia
             this.anulujButton           = new ReaLTaiizor.Controls.HopeRoundButton();
             this.technicalOkButton      = new System.Windows.Forms.Button();
             this.hologramyDataGridView  = new ReaLTaiizor.Controls.PoisonDataGridView();
-            this.label1                 = new System.Windows.Forms.Label();
+            this.wybierzPuleLabel       = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.hologramyDataGridView)).BeginInit();
             this.SuspendLayout();
             //
@@ -299,16 +299,16 @@ namespace Welvevia
             this.hologramyDataGridView.CellDoubleClick        += new System.Windows.Forms.DataGridViewCellEventHandler(this.hologramyDataGridView_CellDoubleClick);
             this.hologramyDataGridView.RowPostPaint           += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.hologramyDataGridView_RowPostPaint);
             //
-            // label1
+            // wybierzPuleLabel
             //
-            this.label1.AutoSize  = true;
-            this.label1.Font      = new System.Drawing.Font("Segoe UI", 13.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.label1.Location  = new System.Drawing.Point(38, 15);
-            this.label1.Margin    = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.label1.Name      = "label1";
-            this.label1.Size      = new System.Drawing.Size(235, 25);
-            this.label1.TabIndex  = 167;
-            this.label1.Text      = "Wybierz pulę hologramów";
+            this.wybierzPuleLabel.AutoSize  = true;
+            this.wybierzPuleLabel.Font      = new System.Drawing.Font("Segoe UI", 13.8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.wybierzPuleLabel.Location  = new System.Drawing.Point(38, 15);
+            this.wybierzPuleLabel.Margin    = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.wybierzPuleLabel.Name      = "wybierzPuleLabel";
+            this.wybierzPuleLabel.Size      = new System.Drawing.Size(235, 25);
+            this.wybierzPuleLabel.TabIndex  = 167;
+            this.wybierzPuleLabel.Text      = "Wybierz pulę hologramów";
             //
             // FormPrzedluz
             //
@@ -316,7 +316,7 @@ namespace Welvevia
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode      = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize         = new System.Drawing.Size(416, 334);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.wybierzPuleLabel);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.anulujButton);
             this.Controls.Add(this.technicalOkButton);
