@@ -8,7 +8,7 @@ namespace Welvevia
     /// </summary>
     public class FormPHolo : Form_Base
     {
-        private System.DateTime tempdate;
+        private System.DateTime domyslnaWaznosc;
 
         // ── Pola wynikowe ─────────────────────────────────────────────────────────
 
@@ -39,16 +39,16 @@ namespace Welvevia
             this.dataDateTimePicker.Format       = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dataDateTimePicker.CustomFormat = "dd.MM.yyyy";
 
-            tempdate = System.DateTime.Today;
+            domyslnaWaznosc = System.DateTime.Today;
             // The default expiry is 30 September of next year, up to and including 30 September.
             // After that it is 30 September of the year after next. In October of year Y the
             // default is 30.09 of Y+2; on 30.09 of Y it is 30.09 of Y+1.
-            if (System.DateTime.Today > new System.DateTime(tempdate.Date.Year, 9, 30))
-                tempdate = new System.DateTime(System.DateTime.Today.Date.Year + 2, 9, 30);
+            if (System.DateTime.Today > new System.DateTime(domyslnaWaznosc.Date.Year, 9, 30))
+                domyslnaWaznosc = new System.DateTime(System.DateTime.Today.Date.Year + 2, 9, 30);
             else
-                tempdate = new System.DateTime(System.DateTime.Today.Date.Year + 1, 9, 30);
+                domyslnaWaznosc = new System.DateTime(System.DateTime.Today.Date.Year + 1, 9, 30);
 
-            this.dataDateTimePicker.Value = tempdate;
+            this.dataDateTimePicker.Value = domyslnaWaznosc;
         }
 
         private void okButton_Click(object sender, System.EventArgs e)
@@ -93,7 +93,7 @@ namespace Welvevia
                 liczba   = System.Convert.ToInt32(liczbaNumericUpDown.Value);
                 waznosc  = dataDateTimePicker.Value;
             }
-            else if (liczbaNumericUpDown.Value != 0 || dataDateTimePicker.Value != tempdate)
+            else if (liczbaNumericUpDown.Value != 0 || dataDateTimePicker.Value != domyslnaWaznosc)
             {
                 // Any answer but Yes keeps the dialog open. This branch runs for Escape, Anuluj
                 // and the title-bar close alike.
