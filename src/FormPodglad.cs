@@ -57,11 +57,10 @@ namespace Welvevia
                                 return false;
                             }
 
-                            int n = r.FieldCount;
                             // Each column name maps to its value as text, or null for a database
                             // NULL; a repeated column name keeps the last value.
-                            for (int i = 0; i < n; i++)
-                                aktLegit[r.GetName(i)] = (r.IsDBNull(i) ? (string)null : r.GetValue(i).ToString());
+                            for (int i = 0; i < r.FieldCount; i++)
+                                aktLegit[r.GetName(i)] = (r.IsDBNull(i) ? null : r.GetValue(i).ToString());
                         }
                     }
                 }
@@ -184,7 +183,6 @@ namespace Welvevia
                 if (aktLegit.TryGetValue("zdjecie", out zdjecie) && zdjecie != null)
                 {
                     var file = Path.Combine(Konfiguracja.ImgPath, zdjecie);
-                    var exists = File.Exists(file);
                     this.zdjeciePictureBox.Image = Image.FromFile(file);
                 }
             }
