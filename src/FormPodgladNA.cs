@@ -83,8 +83,7 @@ namespace Welvevia
                             info = "Brak danych do podglądu dla legitymacji " + aktLegitID;
                             return false;
                         }
-                        int aktAktLegitCount = dr.FieldCount;
-                        for (int y = 0; y < aktAktLegitCount; y++)
+                        for (int y = 0; y < dr.FieldCount; y++)
                             aktLegit[dr.GetName(y)] = dr.IsDBNull(y) ? null : dr.GetValue(y).ToString();
                     }
                 }
