@@ -33,7 +33,7 @@ namespace Welvevia
             this.hologram3PictureBox = new System.Windows.Forms.PictureBox();
             this.hologram2Label = new System.Windows.Forms.Label();
             this.hologram2PictureBox = new System.Windows.Forms.PictureBox();
-            this.producentLabel = new System.Windows.Forms.Label();
+            this.seriaLabel = new System.Windows.Forms.Label();
             this.typTextBox = new System.Windows.Forms.TextBox();
             this.HiddenOKbutton = new System.Windows.Forms.Button();
             this.hologram1PictureBox = new System.Windows.Forms.PictureBox();
@@ -179,14 +179,14 @@ namespace Welvevia
             this.hologram2PictureBox.TabIndex = 18;
             this.hologram2PictureBox.TabStop = false;
             // 
-            // producentLabel
+            // seriaLabel
             // 
-            this.producentLabel.BackColor = System.Drawing.Color.Transparent;
-            this.producentLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.producentLabel.Location = new System.Drawing.Point(279, 277);
-            this.producentLabel.Name = "producentLabel";
-            this.producentLabel.Size = new System.Drawing.Size(96, 18);
-            this.producentLabel.TabIndex = 14;
+            this.seriaLabel.BackColor = System.Drawing.Color.Transparent;
+            this.seriaLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.seriaLabel.Location = new System.Drawing.Point(279, 277);
+            this.seriaLabel.Name = "seriaLabel";
+            this.seriaLabel.Size = new System.Drawing.Size(96, 18);
+            this.seriaLabel.TabIndex = 14;
             // 
             // typTextBox
             // 
@@ -270,7 +270,7 @@ namespace Welvevia
             this.rewersPanel.Controls.Add(this.hologram3PictureBox);
             this.rewersPanel.Controls.Add(this.hologram2Label);
             this.rewersPanel.Controls.Add(this.hologram2PictureBox);
-            this.rewersPanel.Controls.Add(this.producentLabel);
+            this.rewersPanel.Controls.Add(this.seriaLabel);
             this.rewersPanel.Controls.Add(this.hologram1PictureBox);
             this.rewersPanel.Controls.Add(this.numerBlankietuLabel);
             this.rewersPanel.Controls.Add(this.NARewersPictureBox);

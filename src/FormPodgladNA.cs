@@ -32,7 +32,7 @@ namespace Welvevia
         private PictureBox hologram3PictureBox;
         private Label hologram2Label;
         private PictureBox hologram2PictureBox;
-        private Label producentLabel;
+        private Label seriaLabel;
         private TextBox typTextBox;
         private Button HiddenOKbutton;
         private PictureBox hologram1PictureBox;
@@ -113,7 +113,7 @@ namespace Welvevia
             NANrLabel.Parent = NAAwersPictureBox;
 
             nazwaIAdresSzkolyLabel.Parent = NARewersPictureBox;
-            producentLabel.Parent = NARewersPictureBox;
+            seriaLabel.Parent = NARewersPictureBox;
             numerBlankietuLabel.Parent = NARewersPictureBox;
 
 #region __AWERSY_LEGITYMACJI__
@@ -167,7 +167,7 @@ namespace Welvevia
                 if (item is Label || item is PictureBox)
                     item.Visible = false;
                 
-            producentLabel.Visible = true;
+            seriaLabel.Visible = true;
             numerBlankietuLabel.Visible = true;
             NARewersPictureBox.Visible = true;
 
@@ -188,7 +188,7 @@ namespace Welvevia
                 holoControls[i].Item1.BringToFront();
             }
                 
-            producentLabel.Parent = NARewersPictureBox;
+            seriaLabel.Parent = NARewersPictureBox;
             numerBlankietuLabel.Parent = NARewersPictureBox;
             // Only the last shown sticker gets the validity text, minus its first six characters;
             // a 10-character value leaves its last four.
@@ -205,7 +205,7 @@ namespace Welvevia
             if (aktLegit.TryGetValue("nr_blankietu", out str) && str != null)
                 numerBlankietuLabel.Text = str;
             if (aktLegit.TryGetValue("partia_blankietu", out str) && str != null)
-                producentLabel.Text = str;
+                seriaLabel.Text = str;
 #endregion
             // A non-null "nastepny" marks the card as cancelled. Otherwise the same label is
             // reused as an orange NIEKOMPLETNE warning whose visibility follows niekomplet.
