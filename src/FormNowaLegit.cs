@@ -86,7 +86,6 @@ namespace Welvevia
                 try {
                     zdjeciePictureBox.Image = null;
                     string path = Path.Combine(Konfiguracja.ImgPath, zdjecie);
-                    File.Exists(path);
                     // A missing or unreadable file throws here. The catch leaves the box empty and
                     // imageLoad false, which blocks OK.
                     zdjeciePictureBox.Image = Image.FromFile(path);
@@ -156,7 +155,6 @@ namespace Welvevia
                 try {
                     NAZdjeciePictureBox.Image = null;
                     string path = Path.Combine(Konfiguracja.ImgPath, zdjecie);
-                    File.Exists(path);
                     NAZdjeciePictureBox.Image = Image.FromFile(path);
                     imageLoad = true;
                 }
