@@ -119,8 +119,6 @@ namespace Welvevia
 #region __AWERSY_LEGITYMACJI__
             string str, str1;
 
-            aktLegit.TryGetValue("imie",out str);
-            aktLegit.TryGetValue("nazwisko",out str1);
             aktLegit.TryGetValue("blankiet", out str);
             typTextBox.Text = Konfiguracja.GetBlankietOpis(Konfiguracja.BlankietFromString(str), false);
 
