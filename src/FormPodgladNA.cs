@@ -117,13 +117,13 @@ namespace Welvevia
             numerBlankietuLabel.Parent = NARewersPictureBox;
 
 #region __AWERSY_LEGITYMACJI__
-            string str, str1;
+            string str, nazwisko;
 
             aktLegit.TryGetValue("blankiet", out str);
             typTextBox.Text = Konfiguracja.GetBlankietOpis(Konfiguracja.BlankietFromString(str), false);
 
-            aktLegit.TryGetValue("nazwisko", out str1);
-            NANazwiskoLabel.Text = str1?.ToUpper() ?? "";
+            aktLegit.TryGetValue("nazwisko", out nazwisko);
+            NANazwiskoLabel.Text = nazwisko?.ToUpper() ?? "";
             // Each missing field overwrites info, so only the last one checked is reported.
             if (NANazwiskoLabel.Text == "")
                 info = "niekompletne dane: nazwisko";
