@@ -1,5 +1,3 @@
-using ReaLTaiizor.Forms;
-
 namespace Welvevia
 {
     /// <summary>

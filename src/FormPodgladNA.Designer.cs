@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Util;
-using ReaLTaiizor.Colors;
 
 namespace Welvevia
 {

@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Forms;
 using ReaLTaiizor.Controls;
 using ReaLTaiizor.Util;
-using ReaLTaiizor.Colors;
 
 namespace Welvevia
 {
