@@ -31,11 +31,11 @@ namespace Welvevia
 
         // ── Konstruktor i zdarzenia ───────────────────────────────────────────────
 
-        public FormZdjecie(string currFilename, string key)
+        public FormZdjecie(string currFilename, string osoba)
         {
             this.StartPosition = FormStartPosition.CenterScreen;
             this.InitializeComponent();
-            this.Text = "Zdjęcie: " + key;
+            this.Text = "Zdjęcie: " + osoba;
             if (!String.IsNullOrEmpty(currFilename))
                 PokazZdjecie(Path.Combine(Konfiguracja.ImgPath, currFilename));
         }
