@@ -50,7 +50,7 @@ namespace Welvevia
             daneArchiwalneCheckBox = new CheckBox();
             typBlankietuTextBox = new TextBox();
             mainMenuStrip = new ReaLTaiizor.Controls.ParrotFlatMenuStrip();
-            element1ToolStripMenuItem = new ToolStripMenuItem();
+            plikToolStripMenuItem = new ToolStripMenuItem();
             kopiaBezpieczeństwaToolStripMenuItem = new ToolStripMenuItem();
             zapiszToolStripMenuItem = new ToolStripMenuItem();
             przywróćToolStripMenuItem = new ToolStripMenuItem();
@@ -59,7 +59,7 @@ namespace Welvevia
             synchronizujZSerweremToolStripMenuItem = new ToolStripMenuItem();
             importujDaneOsoboweToolStripMenuItem = new ToolStripMenuItem();
             zakończToolStripMenuItem = new ToolStripMenuItem();
-            element2ToolStripMenuItem = new ToolStripMenuItem();
+            konfiguracjaToolStripMenuItem = new ToolStripMenuItem();
             aktywnaLicencjaToolStripMenuItem = new ToolStripMenuItem();
             adresSerweraToolStripMenuItem = new ToolStripMenuItem();
             drukarkaBlankietówToolStripMenuItem = new ToolStripMenuItem();
@@ -804,7 +804,7 @@ namespace Welvevia
             mainMenuStrip.HoverTextColor = Color.White;
             mainMenuStrip.ImageScalingSize = new Size(20, 20);
             mainMenuStrip.ItemBackColor = Color.FromArgb(0, 174, 219);
-            mainMenuStrip.Items.AddRange(new ToolStripItem[] { element1ToolStripMenuItem, element2ToolStripMenuItem, raportyToolStripMenuItem, operacjeGrupoweToolStripMenuItem, osobaToolStripMenuItem, legitymacjaToolStripMenuItem, topBlankietyToolStripMenuItem, topHologramyToolStripMenuItem, pomocToolStripMenuItem });
+            mainMenuStrip.Items.AddRange(new ToolStripItem[] { plikToolStripMenuItem, konfiguracjaToolStripMenuItem, raportyToolStripMenuItem, operacjeGrupoweToolStripMenuItem, osobaToolStripMenuItem, legitymacjaToolStripMenuItem, topBlankietyToolStripMenuItem, topHologramyToolStripMenuItem, pomocToolStripMenuItem });
             mainMenuStrip.Location = new Point(0, 0);
             mainMenuStrip.Name = "mainMenuStrip";
             mainMenuStrip.Padding = new Padding(6, 1, 0, 4);
@@ -816,13 +816,13 @@ namespace Welvevia
             mainMenuStrip.Text = "parrotFlatMenuStrip1";
             mainMenuStrip.TextColor = Color.White;
             // 
-            // element1ToolStripMenuItem
+            // plikToolStripMenuItem
             // 
-            element1ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { zmieńBazęDanychToolStripMenuItem, sprawdźAktualizacjeToolStripMenuItem, synchronizujZSerweremToolStripMenuItem, importujDaneOsoboweToolStripMenuItem, kopiaBezpieczeństwaToolStripMenuItem, zakończToolStripMenuItem });
-            element1ToolStripMenuItem.ForeColor = Color.White;
-            element1ToolStripMenuItem.Name = "element1ToolStripMenuItem";
-            element1ToolStripMenuItem.Size = new Size(44, 24);
-            element1ToolStripMenuItem.Text = "Plik";
+            plikToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { zmieńBazęDanychToolStripMenuItem, sprawdźAktualizacjeToolStripMenuItem, synchronizujZSerweremToolStripMenuItem, importujDaneOsoboweToolStripMenuItem, kopiaBezpieczeństwaToolStripMenuItem, zakończToolStripMenuItem });
+            plikToolStripMenuItem.ForeColor = Color.White;
+            plikToolStripMenuItem.Name = "plikToolStripMenuItem";
+            plikToolStripMenuItem.Size = new Size(44, 24);
+            plikToolStripMenuItem.Text = "Plik";
             // 
             // kopiaBezpieczeństwaToolStripMenuItem
             // 
@@ -891,13 +891,13 @@ namespace Welvevia
             zakończToolStripMenuItem.Text = "Zakończ";
             zakończToolStripMenuItem.Click += zakończToolStripMenuItem_Click;
             // 
-            // element2ToolStripMenuItem
+            // konfiguracjaToolStripMenuItem
             // 
-            element2ToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aktywnaLicencjaToolStripMenuItem, adresSerweraToolStripMenuItem, drukarkaBlankietówToolStripMenuItem, drukarkaRaportówToolStripMenuItem, nazwiskoDyrektoraToolStripMenuItem, filtryWyświetlaniaToolStripMenuItem, autoSzerokośćKolumnToolStripMenuItem });
-            element2ToolStripMenuItem.ForeColor = Color.White;
-            element2ToolStripMenuItem.Name = "element2ToolStripMenuItem";
-            element2ToolStripMenuItem.Size = new Size(105, 24);
-            element2ToolStripMenuItem.Text = "Konfiguracja";
+            konfiguracjaToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { aktywnaLicencjaToolStripMenuItem, adresSerweraToolStripMenuItem, drukarkaBlankietówToolStripMenuItem, drukarkaRaportówToolStripMenuItem, nazwiskoDyrektoraToolStripMenuItem, filtryWyświetlaniaToolStripMenuItem, autoSzerokośćKolumnToolStripMenuItem });
+            konfiguracjaToolStripMenuItem.ForeColor = Color.White;
+            konfiguracjaToolStripMenuItem.Name = "konfiguracjaToolStripMenuItem";
+            konfiguracjaToolStripMenuItem.Size = new Size(105, 24);
+            konfiguracjaToolStripMenuItem.Text = "Konfiguracja";
             // 
             // aktywnaLicencjaToolStripMenuItem
             // 

@@ -80,12 +80,12 @@ namespace Welvevia
         private ReaLTaiizor.Controls.PoisonDataGridView osobyDataGridView;
         private Panel checkBoxPanel;
         private ReaLTaiizor.Controls.ParrotFlatMenuStrip mainMenuStrip;
-        private ToolStripMenuItem element1ToolStripMenuItem;
+        private ToolStripMenuItem plikToolStripMenuItem;
         private ToolStripMenuItem zmieńBazęDanychToolStripMenuItem;
         private ToolStripMenuItem sprawdźAktualizacjeToolStripMenuItem;
         private ToolStripMenuItem synchronizujZSerweremToolStripMenuItem;
         private ToolStripMenuItem zakończToolStripMenuItem;
-        private ToolStripMenuItem element2ToolStripMenuItem;
+        private ToolStripMenuItem konfiguracjaToolStripMenuItem;
         private ToolStripMenuItem aktywnaLicencjaToolStripMenuItem;
         private ToolStripMenuItem drukarkaBlankietówToolStripMenuItem;
         private ToolStripMenuItem drukarkaRaportówToolStripMenuItem;
