@@ -26,7 +26,7 @@ namespace Welvevia
             blankietButton = new HopeRoundButton();
             podgladButton = new HopeRoundButton();
             filterTextBox = new TextBox();
-            usunHologramButton = new HopeRoundButton();
+            uniewaznijHologramButton = new HopeRoundButton();
             drukujButton = new HopeRoundButton();
             nowaLegitymacjaButton = new HopeRoundButton();
             usunOsobeButton = new HopeRoundButton();
@@ -252,30 +252,30 @@ namespace Welvevia
             filterTextBox.TabIndex = 74;
             filterTextBox.TextChanged += filterTextBox_TextChanged;
             // 
-            // usunHologramButton
+            // uniewaznijHologramButton
             // 
-            usunHologramButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            usunHologramButton.BorderColor = Color.FromArgb(220, 223, 230);
-            usunHologramButton.ButtonType = HopeButtonType.Primary;
-            usunHologramButton.Cursor = Cursors.Hand;
-            usunHologramButton.DangerColor = Color.FromArgb(245, 108, 108);
-            usunHologramButton.DefaultColor = Color.FromArgb(255, 255, 255);
-            usunHologramButton.Enabled = false;
-            usunHologramButton.Font = new Font("Segoe UI", 10.8F, FontStyle.Regular, GraphicsUnit.Point, 238);
-            usunHologramButton.HoverTextColor = Color.FromArgb(48, 49, 51);
-            usunHologramButton.InfoColor = Color.FromArgb(144, 147, 153);
-            usunHologramButton.Location = new Point(983, 628);
-            usunHologramButton.Margin = new Padding(2, 1, 2, 1);
-            usunHologramButton.Name = "usunHologramButton";
-            usunHologramButton.PrimaryColor = Color.FromArgb(56, 52, 52);
-            usunHologramButton.Size = new Size(125, 43);
-            usunHologramButton.SuccessColor = Color.FromArgb(103, 194, 58);
-            usunHologramButton.TabIndex = 69;
-            usunHologramButton.Text = "Unieważnij hologram";
-            usunHologramButton.TextColor = Color.White;
-            usunHologramButton.Visible = false;
-            usunHologramButton.WarningColor = Color.FromArgb(230, 162, 60);
-            usunHologramButton.Click += uniewaznijHologramButton_Click;
+            uniewaznijHologramButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            uniewaznijHologramButton.BorderColor = Color.FromArgb(220, 223, 230);
+            uniewaznijHologramButton.ButtonType = HopeButtonType.Primary;
+            uniewaznijHologramButton.Cursor = Cursors.Hand;
+            uniewaznijHologramButton.DangerColor = Color.FromArgb(245, 108, 108);
+            uniewaznijHologramButton.DefaultColor = Color.FromArgb(255, 255, 255);
+            uniewaznijHologramButton.Enabled = false;
+            uniewaznijHologramButton.Font = new Font("Segoe UI", 10.8F, FontStyle.Regular, GraphicsUnit.Point, 238);
+            uniewaznijHologramButton.HoverTextColor = Color.FromArgb(48, 49, 51);
+            uniewaznijHologramButton.InfoColor = Color.FromArgb(144, 147, 153);
+            uniewaznijHologramButton.Location = new Point(983, 628);
+            uniewaznijHologramButton.Margin = new Padding(2, 1, 2, 1);
+            uniewaznijHologramButton.Name = "uniewaznijHologramButton";
+            uniewaznijHologramButton.PrimaryColor = Color.FromArgb(56, 52, 52);
+            uniewaznijHologramButton.Size = new Size(125, 43);
+            uniewaznijHologramButton.SuccessColor = Color.FromArgb(103, 194, 58);
+            uniewaznijHologramButton.TabIndex = 69;
+            uniewaznijHologramButton.Text = "Unieważnij hologram";
+            uniewaznijHologramButton.TextColor = Color.White;
+            uniewaznijHologramButton.Visible = false;
+            uniewaznijHologramButton.WarningColor = Color.FromArgb(230, 162, 60);
+            uniewaznijHologramButton.Click += uniewaznijHologramButton_Click;
             // 
             // drukujButton
             // 
@@ -1422,7 +1422,7 @@ namespace Welvevia
             Controls.Add(uniewaznijButton);
             Controls.Add(blankietButton);
             Controls.Add(filterTextBox);
-            Controls.Add(usunHologramButton);
+            Controls.Add(uniewaznijHologramButton);
             Controls.Add(drukujButton);
             Controls.Add(nowaLegitymacjaButton);
             Controls.Add(usunOsobeButton);

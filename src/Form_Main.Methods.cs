@@ -201,8 +201,8 @@ namespace Welvevia
             // SwitchIndywidualLegitControls also sets these two controls with a different rule, so
             // whichever of the two ran last decides their state.
             usuńHologramToolStripMenuItem.Enabled = 
-            usunHologramButton.Enabled = AktywnaOsoba && AktualnaLegitymacja && IsFirstRowSelected;
-            usunHologramButton.PrimaryColor = (AktywnaOsoba && AktualnaLegitymacja && IsFirstRowSelected) ? Konfiguracja.GetColor(Kolor.ButtonEnabled) : Konfiguracja.GetColor(Kolor.ButtonDisabled);
+            uniewaznijHologramButton.Enabled = AktywnaOsoba && AktualnaLegitymacja && IsFirstRowSelected;
+            uniewaznijHologramButton.PrimaryColor = (AktywnaOsoba && AktualnaLegitymacja && IsFirstRowSelected) ? Konfiguracja.GetColor(Kolor.ButtonEnabled) : Konfiguracja.GetColor(Kolor.ButtonDisabled);
         }
 
 
@@ -572,8 +572,8 @@ namespace Welvevia
             {
                 // Unlike SwitchIndywidualHoloControls, this rule also requires the card to have an
                 // expiry date.
-                usunHologramButton.PrimaryColor = DataWaznosci && !ArchOsoba && !KoniecLegit && legitIndex == 0 ? colorMenuBlack : Color.LightGray;
-                usunHologramButton.Enabled =
+                uniewaznijHologramButton.PrimaryColor = DataWaznosci && !ArchOsoba && !KoniecLegit && legitIndex == 0 ? colorMenuBlack : Color.LightGray;
+                uniewaznijHologramButton.Enabled =
                 usuńHologramToolStripMenuItem.Enabled = DataWaznosci && !ArchOsoba && !KoniecLegit && legitIndex == 0;
             }
         }

@@ -66,7 +66,7 @@ namespace Welvevia
         private ReaLTaiizor.Controls.HopeRoundButton blankietButton;
         private ReaLTaiizor.Controls.HopeRoundButton podgladButton;
         private TextBox filterTextBox;
-        private ReaLTaiizor.Controls.HopeRoundButton usunHologramButton;
+        private ReaLTaiizor.Controls.HopeRoundButton uniewaznijHologramButton;
         private ReaLTaiizor.Controls.HopeRoundButton drukujButton;
         private ReaLTaiizor.Controls.HopeRoundButton nowaLegitymacjaButton;
         private ReaLTaiizor.Controls.HopeRoundButton usunOsobeButton;
