@@ -108,7 +108,7 @@ namespace Welvevia
             stanHoloToolStripMenuItem = new ToolStripMenuItem();
             nowaPHoloToolStripMenuItem = new ToolStripMenuItem();
             zniszczToolStripMenuItem = new ToolStripMenuItem();
-            raportToolStripMenuItem = new ToolStripMenuItem();
+            raportHoloToolStripMenuItem = new ToolStripMenuItem();
             pomocToolStripMenuItem = new ToolStripMenuItem();
             kontaktToolStripMenuItem = new ToolStripMenuItem();
             filterButton = new Button();
@@ -1261,7 +1261,7 @@ namespace Welvevia
             // 
             // topHologramyToolStripMenuItem
             // 
-            topHologramyToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { stanHoloToolStripMenuItem, nowaPHoloToolStripMenuItem, zniszczToolStripMenuItem, raportToolStripMenuItem });
+            topHologramyToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { stanHoloToolStripMenuItem, nowaPHoloToolStripMenuItem, zniszczToolStripMenuItem, raportHoloToolStripMenuItem });
             topHologramyToolStripMenuItem.ForeColor = Color.White;
             topHologramyToolStripMenuItem.Name = "topHologramyToolStripMenuItem";
             topHologramyToolStripMenuItem.Size = new Size(96, 24);
@@ -1293,15 +1293,15 @@ namespace Welvevia
             zniszczToolStripMenuItem.Visible = false;
             zniszczToolStripMenuItem.Click += zniszczToolStripMenuItem_Click;
             // 
-            // raportToolStripMenuItem
+            // raportHoloToolStripMenuItem
             // 
-            raportToolStripMenuItem.Enabled = false;
-            raportToolStripMenuItem.ForeColor = Color.White;
-            raportToolStripMenuItem.Name = "raportToolStripMenuItem";
-            raportToolStripMenuItem.Size = new Size(160, 24);
-            raportToolStripMenuItem.Text = "Raport";
-            raportToolStripMenuItem.Visible = false;
-            raportToolStripMenuItem.Click += raportHoloToolStripMenuItem_Click;
+            raportHoloToolStripMenuItem.Enabled = false;
+            raportHoloToolStripMenuItem.ForeColor = Color.White;
+            raportHoloToolStripMenuItem.Name = "raportHoloToolStripMenuItem";
+            raportHoloToolStripMenuItem.Size = new Size(160, 24);
+            raportHoloToolStripMenuItem.Text = "Raport";
+            raportHoloToolStripMenuItem.Visible = false;
+            raportHoloToolStripMenuItem.Click += raportHoloToolStripMenuItem_Click;
             // 
             // pomocToolStripMenuItem
             // 

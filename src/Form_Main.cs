@@ -131,7 +131,7 @@ namespace Welvevia
         private ToolStripMenuItem stanHoloToolStripMenuItem;
         private ToolStripMenuItem nowaPHoloToolStripMenuItem;
         private ToolStripMenuItem zniszczToolStripMenuItem;
-        private ToolStripMenuItem raportToolStripMenuItem;
+        private ToolStripMenuItem raportHoloToolStripMenuItem;
         private ToolStripMenuItem adresSerweraToolStripMenuItem;
         private ToolStripMenuItem pomocToolStripMenuItem;
         private ToolStripMenuItem kontaktToolStripMenuItem;
