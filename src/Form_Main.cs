@@ -366,16 +366,16 @@ namespace Welvevia
             if (row.Cells["nr_blankietu"].Value == DBNull.Value) color = Konfiguracja.GetColor(Kolor.Blankiet);
 
             // blankiet nie został wydrukowany
-            bool niewydrukowane = !(row.Cells["Data druku"].Value == DBNull.Value);
-            // niewydrukowane is true when "Data druku" holds a value, so the colour applies only
+            bool wydrukowane = !(row.Cells["Data druku"].Value == DBNull.Value);
+            // wydrukowane is true when "Data druku" holds a value, so the colour applies only
             // when there is no print date. The outsourcing check below then overrides it when
             // there is also an outsourcing value.
-            if (!niewydrukowane) color = Konfiguracja.GetColor(Kolor.Niewydrukowane);
+            if (!wydrukowane) color = Konfiguracja.GetColor(Kolor.Niewydrukowane);
 
             //że co się nie wydrukowało i poszło na outsourcing
             // albo
             //że poszło na serwer a nie wydrukowało
-            if (!(row.Cells["outsourcing"].Value == DBNull.Value) && niewydrukowane == false) color = Konfiguracja.GetColor(Kolor.Serwer);
+            if (!(row.Cells["outsourcing"].Value == DBNull.Value) && wydrukowane == false) color = Konfiguracja.GetColor(Kolor.Serwer);
 
             //że nnie ma nr legitymacji
             if (row.Cells["Nr legit."].Value == DBNull.Value) color = Konfiguracja.GetColor(Kolor.Legitymacja);
