@@ -172,8 +172,8 @@ namespace Welvevia
                             if (r.Cells["legit_id"]?.Value != DBNull.Value)
                             {
                                 var rw = ((DataRowView)r.DataBoundItem).Row;
-                                string filename = rw["osoba_id"].ToString();
-                                bool? matched = DBOsobaMatchSqlFilter (filename);
+                                string osobaID = rw["osoba_id"].ToString();
+                                bool? matched = DBOsobaMatchSqlFilter (osobaID);
                                 if (matched != null && (bool)matched == true)
                                 {
                                     ColorOsoby(r);
@@ -430,8 +430,8 @@ namespace Welvevia
             {
                 DataGridViewRow r = s[i];
                 DataRow rw = ((DataRowView)r.DataBoundItem).Row;
-                string filename = rw["osoba_id"].ToString();
-                bool? matched = DBOsobaMatchSqlFilter(filename);
+                string osobaID = rw["osoba_id"].ToString();
+                bool? matched = DBOsobaMatchSqlFilter(osobaID);
 
                 if (matched != null && (bool)matched == true)
                 {
