@@ -318,10 +318,10 @@ namespace Welvevia
 
             string selkey;
             bool? canExecute =true;
-            bool? currentArchiveState = true;
-            bool? currentZdjecieState = true;
+            bool? multi2Print = true;
+            bool? multiBlankiety = true;
             string caption = "Przenoszenie do archiwum";
-            CheckMultiSelectOsobaState(out canExecute, out currentArchiveState, out currentZdjecieState);
+            CheckMultiSelectOsobaState(out canExecute, out multi2Print, out multiBlankiety);
             // A null result is treated like false and blocks archiving.
             if (canExecute == null || !(bool)canExecute)
             {
