@@ -681,11 +681,11 @@ namespace Welvevia
         private void osobyDataGridView_KeyUp(object sender, KeyEventArgs e)
         {
             scrollingMode = false;
-            legFromGrid = ((DataGridView)osobyDataGridView).CurrentRow?.Cells["legit_id"]?.Value?.ToString();
+            legFromGrid = osobyDataGridView.CurrentRow?.Cells["legit_id"]?.Value?.ToString();
             // A person without a card gets "-1" so Convert.ToInt32 at 610 has a number to parse.
             if (String.IsNullOrEmpty(legFromGrid)) { legFromGrid = "-1"; }
             // With no current row the value is null, and Convert.ToInt32 gives 0.
-            int currosoba_id = Convert.ToInt32 (((DataGridView)osobyDataGridView).CurrentRow?.Cells["osoba_id"]?.Value);
+            int currosoba_id = Convert.ToInt32 (osobyDataGridView.CurrentRow?.Cells["osoba_id"]?.Value);
             // Related views are refreshed only when the current person changed.
             if (osoba_id != currosoba_id)
             {
@@ -724,7 +724,7 @@ namespace Welvevia
         {
             // Column layout is applied only once at least 10 columns exist, and never when widths
             // were set by hand.
-            if (((DataGridView)osobyDataGridView).Columns.Count < 10) { return; }
+            if (osobyDataGridView.Columns.Count < 10) { return; }
             if (recznaSzerokoscKolumn) { return; }
             UstawKolumnyOsob(false);
         }
