@@ -629,7 +629,7 @@ namespace Welvevia
                 return "edit function";
             }
 
-            if ((int)key >= 65 && (int)key <= 90) // A-Z
+            if (key >= Keys.A && key <= Keys.Z) // A-Z
             {
                 // Case follows Shift only, not Caps Lock. FormMain_KeyDown returns on Shift, so
                 // text typed through it is always lower case.
@@ -637,14 +637,14 @@ namespace Welvevia
                     return kc.ConvertToString(key).ToUpper();
                 return kc.ConvertToString(key).ToLower();
             }
-            if ((int)key >= 48 && (int)key <= 57) // 0-9
+            if (key >= Keys.D0 && key <= Keys.D9) // 0-9
             {
                 // The key code is the digit's character; Mono's converter names the key "D0".
                 return ((char)key).ToString();
             }
             // Numpad digits count only with NumLock on. The NumPad prefix is stripped from the
             // converter name.
-            if ((int)key >= 96 && (int)key <= 105 && Control.IsKeyLocked(Keys.NumLock)) // 0-9 numpad:
+            if (key >= Keys.NumPad0 && key <= Keys.NumPad9 && Control.IsKeyLocked(Keys.NumLock)) // 0-9 numpad:
             {
                 return kc.ConvertToString(key).Replace("NumPad", "");
             }
