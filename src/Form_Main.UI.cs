@@ -212,9 +212,8 @@ namespace Welvevia
 
         private void zdjecieButton_Click(object sender, EventArgs e)
         {
-            int r = osobyDataGridView.SelectedRows.Count;
             // Photo editing needs exactly one selected row.
-            if (r != 1) return;
+            if (osobyDataGridView.SelectedRows.Count != 1) return;
             DataGridViewRow row = osobyDataGridView.SelectedRows[0];
             string osoba_id=row.Cells["osoba_id"].Value.ToString();
             string currFilename = row.Cells["zdjecie"].Value.ToString();
