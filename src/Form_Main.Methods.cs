@@ -515,14 +515,14 @@ namespace Welvevia
             // true gdy podsumowanie przy multi select
             // multi: MultiAkt - wszystkie czynne zaznaczone osoby / Multi2Print - wszystkie wydrukowane
 
-            bool PolaczD = ArchOsoba ||
-                           KoniecLegit ||
-                           !LegitRejestr ||
-                           legitIndex != 0;
+            bool BlokadaPrzedluzenia = ArchOsoba ||
+                                       KoniecLegit ||
+                                       !LegitRejestr ||
+                                       legitIndex != 0;
             {
-                przedluzButton.PrimaryColor = (!PolaczD && LegitRejestr) ? colorMenuBlack : Color.LightGray;
+                przedluzButton.PrimaryColor = (!BlokadaPrzedluzenia && LegitRejestr) ? colorMenuBlack : Color.LightGray;
                 przedluzButton.Enabled =
-                przedłużToolStripMenuItem.Enabled = !PolaczD && LegitRejestr; 
+                przedłużToolStripMenuItem.Enabled = !BlokadaPrzedluzenia && LegitRejestr; 
             }
 
             {
