@@ -110,11 +110,6 @@ namespace Welvevia
                 {
                     int penWidth = 4;
                     p.Width = penWidth;
-                    int x = e.RowBounds.Left;
-                    int y = e.RowBounds.Top + (penWidth / 2);
-
-                    int width = e.RowBounds.Width;
-                    int height = e.RowBounds.Height;
                 }
             }
             hologramyDataGridView.Visible = true;
