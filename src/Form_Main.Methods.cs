@@ -426,8 +426,6 @@ namespace Welvevia
             bool OsobaArch = ShowControlBox && cc != null && Convert.ToBoolean( cc[ "archiwalna" ]?.Value ) || 
                              !ShowControlBox && MultiAkt == false;
 
-            bool LegitRejestr = cc?[ "legit_id" ]?.Value != null;
-
             // This is true for one person with zero "aktywne_legit", or for several people none of
             // whom has active cards. A null summary (mixed) leaves it false.
             bool CannotDelete = !ShowControlBox && MultiBlankiet == false ||
