@@ -239,7 +239,7 @@ namespace Welvevia
             dataPanel.Enabled = legitkiCheckBox.Checked;
         }
 
-        private void radioButton4_CheckedChanged(object sender, EventArgs e)
+        private void rbOther_CheckedChanged(object sender, EventArgs e)
         {
             dateTimePicker1.Enabled = rbOther.Checked;
         }
@@ -477,7 +477,7 @@ namespace Welvevia
             this.rbOther.TabIndex = 9;
             this.rbOther.Text = "Inna data";
             this.rbOther.UseVisualStyleBackColor = true;
-            this.rbOther.CheckedChanged += new EventHandler(this.radioButton4_CheckedChanged);
+            this.rbOther.CheckedChanged += new EventHandler(this.rbOther_CheckedChanged);
             // 
             // rbPrint
             // 
