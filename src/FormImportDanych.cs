@@ -31,9 +31,9 @@ namespace Welvevia
         private TableLayoutPanel tableLayoutPanel;
         private CheckBox legitkiCheckBox;
         private Panel dataPanel;
-        private DateTimePicker dateTimePicker1;
-        private Label label1;
-        private Label label2;
+        private DateTimePicker innaDataDateTimePicker;
+        private Label trybDatyLabel;
+        private Label typLegitymacjiLabel;
         private RadioButton rbOther;
         private RadioButton rbPrint;
         private RadioButton rbNow;
@@ -181,7 +181,7 @@ namespace Welvevia
             else if (rbNow.Checked)
                 date = DateTime.Today.ToString("yyyy-MM-dd");
             else if (rbOther.Checked)
-                date = dateTimePicker1.Value.ToString("yyyy-MM-dd");
+                date = innaDataDateTimePicker.Value.ToString("yyyy-MM-dd");
             else
                 date = "dataPliku";
 
@@ -241,7 +241,7 @@ namespace Welvevia
 
         private void rbOther_CheckedChanged(object sender, EventArgs e)
         {
-            dateTimePicker1.Enabled = rbOther.Checked;
+            innaDataDateTimePicker.Enabled = rbOther.Checked;
         }
 
         /// <summary>
@@ -283,9 +283,9 @@ namespace Welvevia
             this.rbPrint = new RadioButton();
             this.rbNow = new RadioButton();
             this.rbFile = new RadioButton();
-            this.dateTimePicker1 = new DateTimePicker();
-            this.label1 = new Label();
-            this.label2 = new Label();
+            this.innaDataDateTimePicker = new DateTimePicker();
+            this.trybDatyLabel = new Label();
+            this.typLegitymacjiLabel = new Label();
             this.tableLayoutPanel.SuspendLayout();
             this.dataPanel.SuspendLayout();
             this.SuspendLayout();
@@ -459,8 +459,8 @@ namespace Welvevia
             this.dataPanel.Controls.Add(this.rbPrint);
             this.dataPanel.Controls.Add(this.rbNow);
             this.dataPanel.Controls.Add(this.rbFile);
-            this.dataPanel.Controls.Add(this.dateTimePicker1);
-            this.dataPanel.Controls.Add(this.label1);
+            this.dataPanel.Controls.Add(this.innaDataDateTimePicker);
+            this.dataPanel.Controls.Add(this.trybDatyLabel);
             this.dataPanel.Location = new Point(632, 411);
             this.dataPanel.Name = "dataPanel";
             this.dataPanel.Size = new Size(313, 148);
@@ -519,36 +519,36 @@ namespace Welvevia
             this.rbFile.Text = "Data wydania z pliku";
             this.rbFile.UseVisualStyleBackColor = true;
             // 
-            // dateTimePicker1
+            // innaDataDateTimePicker
             // 
-            this.dateTimePicker1.Enabled = false;
-            this.dateTimePicker1.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
-            this.dateTimePicker1.Location = new Point(13, 107);
-            this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new Size(260, 23);
-            this.dateTimePicker1.TabIndex = 5;
+            this.innaDataDateTimePicker.Enabled = false;
+            this.innaDataDateTimePicker.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 238);
+            this.innaDataDateTimePicker.Location = new Point(13, 107);
+            this.innaDataDateTimePicker.Name = "innaDataDateTimePicker";
+            this.innaDataDateTimePicker.Size = new Size(260, 23);
+            this.innaDataDateTimePicker.TabIndex = 5;
             // 
-            // label1
+            // trybDatyLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new Font("Segoe UI", 9f, FontStyle.Bold, GraphicsUnit.Point, 238);
-            this.label1.Location = new Point(10, 8);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(154, 15);
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Tryb importu daty wydania";
+            this.trybDatyLabel.AutoSize = true;
+            this.trybDatyLabel.Font = new Font("Segoe UI", 9f, FontStyle.Bold, GraphicsUnit.Point, 238);
+            this.trybDatyLabel.Location = new Point(10, 8);
+            this.trybDatyLabel.Name = "trybDatyLabel";
+            this.trybDatyLabel.Size = new Size(154, 15);
+            this.trybDatyLabel.TabIndex = 3;
+            this.trybDatyLabel.Text = "Tryb importu daty wydania";
             // 
-            // label2
+            // typLegitymacjiLabel
             // 
-            this.label2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-            this.label2.AutoSize = true;
-            this.label2.Font = new Font("Segoe UI Semibold", 10.2f, FontStyle.Bold, GraphicsUnit.Point, 238);
-            this.label2.Location = new Point(32, 417);
-            this.label2.Margin = new Padding(2, 0, 2, 0);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(308, 19);
-            this.label2.TabIndex = 34;
-            this.label2.Text = "Typ domyślnej legitymacji importowanych osób";
+            this.typLegitymacjiLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.typLegitymacjiLabel.AutoSize = true;
+            this.typLegitymacjiLabel.Font = new Font("Segoe UI Semibold", 10.2f, FontStyle.Bold, GraphicsUnit.Point, 238);
+            this.typLegitymacjiLabel.Location = new Point(32, 417);
+            this.typLegitymacjiLabel.Margin = new Padding(2, 0, 2, 0);
+            this.typLegitymacjiLabel.Name = "typLegitymacjiLabel";
+            this.typLegitymacjiLabel.Size = new Size(308, 19);
+            this.typLegitymacjiLabel.TabIndex = 34;
+            this.typLegitymacjiLabel.Text = "Typ domyślnej legitymacji importowanych osób";
             // 
             // FormImportDanych
             // 
@@ -556,7 +556,7 @@ namespace Welvevia
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(980, 651);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.typLegitymacjiLabel);
             this.Controls.Add(this.dataPanel);
             this.Controls.Add(this.legitkiCheckBox);
             this.Controls.Add(this.tableLayoutPanel);
