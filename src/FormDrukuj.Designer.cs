@@ -43,7 +43,7 @@ namespace Welvevia
             this.awersPictureBox = new System.Windows.Forms.PictureBox();
             this.blankietyCheckBox = new ReaLTaiizor.Controls.FoxCheckBox();
             this.typTextBox = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.blankietyLabel = new System.Windows.Forms.Label();
             this.NAPanel = new System.Windows.Forms.Panel();
             this.NAImieLabel = new System.Windows.Forms.Label();
             this.NANazwiskoLabel = new System.Windows.Forms.Label();
@@ -51,13 +51,13 @@ namespace Welvevia
             this.NANrLabel = new System.Windows.Forms.Label();
             this.NADataWydaniaLabel = new System.Windows.Forms.Label();
             this.NAAwersPictureBox = new System.Windows.Forms.PictureBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.liczbaBlankietowLabel = new System.Windows.Forms.Label();
             this.LiczbaBlankietowTextBox = new System.Windows.Forms.TextBox();
             this.AwersRadioButton = new System.Windows.Forms.RadioButton();
             this.AwRewersPanel = new System.Windows.Forms.Panel();
             this.AwRewersRadioButton = new System.Windows.Forms.RadioButton();
             this.technicalOkButton = new System.Windows.Forms.Button();
-            this.label3 = new System.Windows.Forms.Label();
+            this.autoRunLabel = new System.Windows.Forms.Label();
             this.autoRunCheckBox = new ReaLTaiizor.Controls.FoxCheckBox();
             this.awersPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.zdjeciePictureBox)).BeginInit();
@@ -252,15 +252,15 @@ namespace Welvevia
             this.typTextBox.TabIndex = 32;
             this.typTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // label1
+            // blankietyLabel
             // 
-            this.label1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.label1.Location = new System.Drawing.Point(49, 577);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(333, 43);
-            this.label1.TabIndex = 33;
-            this.label1.Text = "Otwórz okno przypisania numeru blankietu po zakończeniu drukowania";
-            this.label1.Visible = false;
+            this.blankietyLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.blankietyLabel.Location = new System.Drawing.Point(49, 577);
+            this.blankietyLabel.Name = "blankietyLabel";
+            this.blankietyLabel.Size = new System.Drawing.Size(333, 43);
+            this.blankietyLabel.TabIndex = 33;
+            this.blankietyLabel.Text = "Otwórz okno przypisania numeru blankietu po zakończeniu drukowania";
+            this.blankietyLabel.Visible = false;
             // 
             // NAPanel
             // 
@@ -333,14 +333,14 @@ namespace Welvevia
             this.NAAwersPictureBox.TabIndex = 6;
             this.NAAwersPictureBox.TabStop = false;
             // 
-            // label2
+            // liczbaBlankietowLabel
             // 
-            this.label2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.label2.Location = new System.Drawing.Point(47, 466);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(333, 43);
-            this.label2.TabIndex = 34;
-            this.label2.Text = "Dostępnych blankietów tego typu:";
+            this.liczbaBlankietowLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.liczbaBlankietowLabel.Location = new System.Drawing.Point(47, 466);
+            this.liczbaBlankietowLabel.Name = "liczbaBlankietowLabel";
+            this.liczbaBlankietowLabel.Size = new System.Drawing.Size(333, 43);
+            this.liczbaBlankietowLabel.TabIndex = 34;
+            this.liczbaBlankietowLabel.Text = "Dostępnych blankietów tego typu:";
             // 
             // LiczbaBlankietowTextBox
             // 
@@ -401,15 +401,15 @@ namespace Welvevia
             this.technicalOkButton.UseVisualStyleBackColor = true;
             this.technicalOkButton.Click += new System.EventHandler(this.technicalOkButton_Click);
             // 
-            // label3
+            // autoRunLabel
             // 
-            this.label3.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.label3.Location = new System.Drawing.Point(49, 521);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(333, 43);
-            this.label3.TabIndex = 100;
-            this.label3.Text = "Automatycznie wydrukuj wszystkie legitymacje w kolejce";
-            this.label3.Visible = false;
+            this.autoRunLabel.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.autoRunLabel.Location = new System.Drawing.Point(49, 521);
+            this.autoRunLabel.Name = "autoRunLabel";
+            this.autoRunLabel.Size = new System.Drawing.Size(333, 43);
+            this.autoRunLabel.TabIndex = 100;
+            this.autoRunLabel.Text = "Automatycznie wydrukuj wszystkie legitymacje w kolejce";
+            this.autoRunLabel.Visible = false;
             // 
             // autoRunCheckBox
             // 
@@ -443,13 +443,13 @@ namespace Welvevia
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(665, 715);
-            this.Controls.Add(this.label3);
+            this.Controls.Add(this.autoRunLabel);
             this.Controls.Add(this.autoRunCheckBox);
             this.Controls.Add(this.AwRewersPanel);
             this.Controls.Add(this.LiczbaBlankietowTextBox);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.liczbaBlankietowLabel);
             this.Controls.Add(this.NAPanel);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.blankietyLabel);
             this.Controls.Add(this.typTextBox);
             this.Controls.Add(this.blankietyCheckBox);
             this.Controls.Add(this.awersPanel);
@@ -494,7 +494,7 @@ namespace Welvevia
         private System.Windows.Forms.PictureBox awersPictureBox;
         private ReaLTaiizor.Controls.FoxCheckBox blankietyCheckBox;
         private System.Windows.Forms.TextBox typTextBox;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label blankietyLabel;
         private System.Windows.Forms.Panel NAPanel;
         private System.Windows.Forms.Label NAImieLabel;
         private System.Windows.Forms.Label NANazwiskoLabel;
@@ -502,13 +502,13 @@ namespace Welvevia
         private System.Windows.Forms.Label NANrLabel;
         private System.Windows.Forms.Label NADataWydaniaLabel;
         private System.Windows.Forms.PictureBox NAAwersPictureBox;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label liczbaBlankietowLabel;
         private System.Windows.Forms.TextBox LiczbaBlankietowTextBox;
         private System.Windows.Forms.RadioButton AwersRadioButton;
         private System.Windows.Forms.Panel AwRewersPanel;
         private System.Windows.Forms.RadioButton AwRewersRadioButton;
         private System.Windows.Forms.Button technicalOkButton;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label autoRunLabel;
         private ReaLTaiizor.Controls.FoxCheckBox autoRunCheckBox;
     }
 }
