@@ -298,9 +298,9 @@ namespace Welvevia
                 LiczbaBlankietowTextBox.Text = Math.Max(0, IleDostepnychBlankietow(aktTyp)).ToString();
                 // podstawowe dane - szablon i dane wspólne
 
-                if (aktLegit.TryGetValue("nazwa_szkoly", out var nasz))
+                if (aktLegit.TryGetValue("nazwa_szkoly", out var wartosc))
                 {
-                    nazwaIAdresSzkolyLabel.Text = nasz;
+                    nazwaIAdresSzkolyLabel.Text = wartosc;
                     if (Konfiguracja.getBool("blankiet - duże nazwa szkoły") || aktTyp == "N")
                     {
                         nazwaIAdresSzkolyLabel.Text = nazwaIAdresSzkolyLabel.Text.ToUpper();
@@ -337,18 +337,18 @@ namespace Welvevia
                     // At least 10 characters are required because only the first 10 are kept, with
                     // slashes turned into dots. For example, "12/05/2010 00:00" becomes
                     // "12.05.2010".
-                    if (aktLegit.TryGetValue("data_urodz", out nasz) && nasz?.Length > 9)
+                    if (aktLegit.TryGetValue("data_urodz", out wartosc) && wartosc?.Length > 9)
                     {
-                        dataUrodzeniaLabel.Text = nasz.Substring(0, 10).Replace('/', '.');
+                        dataUrodzeniaLabel.Text = wartosc.Substring(0, 10).Replace('/', '.');
                     }
                     else
                     {
                         info = "niekompletne dane: data_urodz " + imieINazwiskoLabel.Text;
                         return false;
                     }
-                    if (aktLegit.TryGetValue("pesel", out nasz))
+                    if (aktLegit.TryGetValue("pesel", out wartosc))
                     {
-                        numerPESELLabel.Text = nasz;
+                        numerPESELLabel.Text = wartosc;
                     }
                     else
                     {
@@ -371,9 +371,9 @@ namespace Welvevia
                         return false;
                     }
 
-                    if (aktLegit.TryGetValue("wydana", out nasz) && nasz?.Length > 9)
+                    if (aktLegit.TryGetValue("wydana", out wartosc) && wartosc?.Length > 9)
                     {
-                        dataWydaniaLabel.Text = nasz.Substring(0, 10).Replace('/', '.');
+                        dataWydaniaLabel.Text = wartosc.Substring(0, 10).Replace('/', '.');
                     }
                     else
                     {
@@ -381,9 +381,9 @@ namespace Welvevia
                         // DrukujButton_Click stores when the card is printed.
                         dataWydaniaLabel.Text = DateTime.Today.ToString("dd.MM.yyyy");
                     }
-                    if (aktLegit.TryGetValue("nr_legit", out nasz))
+                    if (aktLegit.TryGetValue("nr_legit", out wartosc))
                     {
-                        nrLabel.Text = nasz;
+                        nrLabel.Text = wartosc;
                     }
                     else
                     {
@@ -393,11 +393,11 @@ namespace Welvevia
                     // zdjęcie
                     zdjeciePictureBox.Image?.Dispose();
                     zdjeciePictureBox.Image = null;
-                    if (aktLegit.TryGetValue("zdjecie", out nasz))
+                    if (aktLegit.TryGetValue("zdjecie", out wartosc))
                     {
-                        if (nasz != null)
+                        if (wartosc != null)
                         {
-                            string imgPath = Path.Combine(Konfiguracja.ImgPath, nasz);
+                            string imgPath = Path.Combine(Konfiguracja.ImgPath, wartosc);
                             if (File.Exists(imgPath))
                             {
                                 zdjeciePictureBox.Image = Image.FromFile(imgPath);
@@ -438,18 +438,18 @@ namespace Welvevia
                         return false;
                     }
 
-                    if (aktLegit.TryGetValue("wydana", out nasz) && nasz?.Length > 9)
+                    if (aktLegit.TryGetValue("wydana", out wartosc) && wartosc?.Length > 9)
                     {
-                        NADataWydaniaLabel.Text = nasz.Substring(0, 10).Replace('/', '-');
+                        NADataWydaniaLabel.Text = wartosc.Substring(0, 10).Replace('/', '-');
                     }
                     else
                     {
                         NADataWydaniaLabel.Text = DateTime.Today.ToString("dd-MM-yyyy");
                     }
 
-                    if (aktLegit.TryGetValue("nr_legit", out nasz))
+                    if (aktLegit.TryGetValue("nr_legit", out wartosc))
                     {
-                        NANrLabel.Text = nasz;
+                        NANrLabel.Text = wartosc;
                     }
                     else
                     {
@@ -459,11 +459,11 @@ namespace Welvevia
                     // zdjęcie
                     NAZdjeciePictureBox.Image?.Dispose();
                     NAZdjeciePictureBox.Image = null;
-                    if (aktLegit.TryGetValue("zdjecie", out nasz))
+                    if (aktLegit.TryGetValue("zdjecie", out wartosc))
                     {
-                        if (nasz != null)
+                        if (wartosc != null)
                         {
-                            string imgPath = Path.Combine(Konfiguracja.ImgPath, nasz);
+                            string imgPath = Path.Combine(Konfiguracja.ImgPath, wartosc);
                             if (File.Exists(imgPath))
                             {
                                 NAZdjeciePictureBox.Image = Image.FromFile(imgPath);
