@@ -166,9 +166,8 @@ namespace Welvevia
             // index, and a reprint of the same index replaces its entry.
             if (!aktDataWydania)
             {
-                var d = now.ToString("yyyy-MM-dd");
                 CMD_parameters4rows[aktIndex] = ("UPDATE legitymacje set data_druku = @druk, wydana = @wydana where id = @id",
-                                                 new Dictionary<string, string> { { "@druk", nowStr }, { "@wydana", d }, { "@id", aktLegitID } });
+                                                 new Dictionary<string, string> { { "@druk", nowStr }, { "@wydana", now.ToString("yyyy-MM-dd") }, { "@id", aktLegitID } });
             }
             else
             {
