@@ -27,14 +27,14 @@ namespace Welvevia
         private CheckBox brakLegitymacjiCheckBox;
         private CheckBox brakZdjeciaCheckBox;
         private CheckBox daneArchiwalneCheckBox;
-        private CheckBox checkBox1;
-        private CheckBox checkBox2;
-        private CheckBox checkBox3;
+        private CheckBox legendaSpelnionyCheckBox;
+        private CheckBox legendaNiespelnionyCheckBox;
+        private CheckBox legendaNiezaleznieCheckBox;
         private ParrotGroupBox parrotGroupBox1;
         public CheckedListBox blankietyCheckedListBox;
         private ParrotGroupBox parrotGroupBox2;
-        private CheckBox checkBox5;
-        private CheckBox checkBox6;
+        private CheckBox legendaNieCheckBox;
+        private CheckBox legendaTakCheckBox;
         private string currentFilters = "";
         private string inFilters = "";
         /// <summary>
@@ -372,14 +372,14 @@ namespace Welvevia
             this.brakLegitymacjiCheckBox = new System.Windows.Forms.CheckBox();
             this.brakZdjeciaCheckBox = new System.Windows.Forms.CheckBox();
             this.daneArchiwalneCheckBox = new System.Windows.Forms.CheckBox();
-            this.checkBox1 = new System.Windows.Forms.CheckBox();
-            this.checkBox2 = new System.Windows.Forms.CheckBox();
-            this.checkBox3 = new System.Windows.Forms.CheckBox();
+            this.legendaSpelnionyCheckBox = new System.Windows.Forms.CheckBox();
+            this.legendaNiespelnionyCheckBox = new System.Windows.Forms.CheckBox();
+            this.legendaNiezaleznieCheckBox = new System.Windows.Forms.CheckBox();
             this.parrotGroupBox1 = new ReaLTaiizor.Controls.ParrotGroupBox();
             this.blankietyCheckedListBox = new System.Windows.Forms.CheckedListBox();
             this.parrotGroupBox2 = new ReaLTaiizor.Controls.ParrotGroupBox();
-            this.checkBox5 = new System.Windows.Forms.CheckBox();
-            this.checkBox6 = new System.Windows.Forms.CheckBox();
+            this.legendaNieCheckBox = new System.Windows.Forms.CheckBox();
+            this.legendaTakCheckBox = new System.Windows.Forms.CheckBox();
             this.parrotGroupBox1.SuspendLayout();
             this.parrotGroupBox2.SuspendLayout();
             this.SuspendLayout();
@@ -559,48 +559,48 @@ namespace Welvevia
             this.daneArchiwalneCheckBox.ThreeState = true;
             this.daneArchiwalneCheckBox.UseVisualStyleBackColor = false;
             // 
-            // checkBox1
+            // legendaSpelnionyCheckBox
             // 
-            this.checkBox1.AutoSize = true;
-            this.checkBox1.Checked = true;
-            this.checkBox1.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBox1.Enabled = false;
-            this.checkBox1.Location = new System.Drawing.Point(18, 31);
-            this.checkBox1.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox1.Name = "checkBox1";
-            this.checkBox1.Size = new System.Drawing.Size(127, 21);
-            this.checkBox1.TabIndex = 184;
-            this.checkBox1.TabStop = false;
-            this.checkBox1.Text = "jest spełniony";
-            this.checkBox1.UseVisualStyleBackColor = true;
+            this.legendaSpelnionyCheckBox.AutoSize = true;
+            this.legendaSpelnionyCheckBox.Checked = true;
+            this.legendaSpelnionyCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.legendaSpelnionyCheckBox.Enabled = false;
+            this.legendaSpelnionyCheckBox.Location = new System.Drawing.Point(18, 31);
+            this.legendaSpelnionyCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.legendaSpelnionyCheckBox.Name = "legendaSpelnionyCheckBox";
+            this.legendaSpelnionyCheckBox.Size = new System.Drawing.Size(127, 21);
+            this.legendaSpelnionyCheckBox.TabIndex = 184;
+            this.legendaSpelnionyCheckBox.TabStop = false;
+            this.legendaSpelnionyCheckBox.Text = "jest spełniony";
+            this.legendaSpelnionyCheckBox.UseVisualStyleBackColor = true;
             // 
-            // checkBox2
+            // legendaNiespelnionyCheckBox
             // 
-            this.checkBox2.AutoSize = true;
-            this.checkBox2.Enabled = false;
-            this.checkBox2.Location = new System.Drawing.Point(149, 31);
-            this.checkBox2.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox2.Name = "checkBox2";
-            this.checkBox2.Size = new System.Drawing.Size(154, 21);
-            this.checkBox2.TabIndex = 185;
-            this.checkBox2.TabStop = false;
-            this.checkBox2.Text = "nie jest spełniony";
-            this.checkBox2.UseVisualStyleBackColor = true;
+            this.legendaNiespelnionyCheckBox.AutoSize = true;
+            this.legendaNiespelnionyCheckBox.Enabled = false;
+            this.legendaNiespelnionyCheckBox.Location = new System.Drawing.Point(149, 31);
+            this.legendaNiespelnionyCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.legendaNiespelnionyCheckBox.Name = "legendaNiespelnionyCheckBox";
+            this.legendaNiespelnionyCheckBox.Size = new System.Drawing.Size(154, 21);
+            this.legendaNiespelnionyCheckBox.TabIndex = 185;
+            this.legendaNiespelnionyCheckBox.TabStop = false;
+            this.legendaNiespelnionyCheckBox.Text = "nie jest spełniony";
+            this.legendaNiespelnionyCheckBox.UseVisualStyleBackColor = true;
             // 
-            // checkBox3
+            // legendaNiezaleznieCheckBox
             // 
-            this.checkBox3.AutoSize = true;
-            this.checkBox3.Checked = true;
-            this.checkBox3.CheckState = System.Windows.Forms.CheckState.Indeterminate;
-            this.checkBox3.Enabled = false;
-            this.checkBox3.Location = new System.Drawing.Point(307, 31);
-            this.checkBox3.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox3.Name = "checkBox3";
-            this.checkBox3.Size = new System.Drawing.Size(177, 21);
-            this.checkBox3.TabIndex = 186;
-            this.checkBox3.TabStop = false;
-            this.checkBox3.Text = "niezależnie od stanu";
-            this.checkBox3.UseVisualStyleBackColor = true;
+            this.legendaNiezaleznieCheckBox.AutoSize = true;
+            this.legendaNiezaleznieCheckBox.Checked = true;
+            this.legendaNiezaleznieCheckBox.CheckState = System.Windows.Forms.CheckState.Indeterminate;
+            this.legendaNiezaleznieCheckBox.Enabled = false;
+            this.legendaNiezaleznieCheckBox.Location = new System.Drawing.Point(307, 31);
+            this.legendaNiezaleznieCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.legendaNiezaleznieCheckBox.Name = "legendaNiezaleznieCheckBox";
+            this.legendaNiezaleznieCheckBox.Size = new System.Drawing.Size(177, 21);
+            this.legendaNiezaleznieCheckBox.TabIndex = 186;
+            this.legendaNiezaleznieCheckBox.TabStop = false;
+            this.legendaNiezaleznieCheckBox.Text = "niezależnie od stanu";
+            this.legendaNiezaleznieCheckBox.UseVisualStyleBackColor = true;
             // 
             // parrotGroupBox1
             // 
@@ -608,11 +608,11 @@ namespace Welvevia
             this.parrotGroupBox1.BorderWidth = 1;
             this.parrotGroupBox1.Controls.Add(this.niewydrukowanaCheckBox);
             this.parrotGroupBox1.Controls.Add(this.naSerwerzeCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.checkBox3);
+            this.parrotGroupBox1.Controls.Add(this.legendaNiezaleznieCheckBox);
             this.parrotGroupBox1.Controls.Add(this.brakLegitymacjiCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.checkBox2);
+            this.parrotGroupBox1.Controls.Add(this.legendaNiespelnionyCheckBox);
             this.parrotGroupBox1.Controls.Add(this.brakZdjeciaCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.checkBox1);
+            this.parrotGroupBox1.Controls.Add(this.legendaSpelnionyCheckBox);
             this.parrotGroupBox1.Controls.Add(this.daneArchiwalneCheckBox);
             this.parrotGroupBox1.Controls.Add(this.brakMIFARECheckBox);
             this.parrotGroupBox1.Controls.Add(this.brakBlankietuCheckBox);
@@ -645,8 +645,8 @@ namespace Welvevia
             this.parrotGroupBox2.BorderColor = System.Drawing.Color.DodgerBlue;
             this.parrotGroupBox2.BorderWidth = 1;
             this.parrotGroupBox2.Controls.Add(this.blankietyCheckedListBox);
-            this.parrotGroupBox2.Controls.Add(this.checkBox5);
-            this.parrotGroupBox2.Controls.Add(this.checkBox6);
+            this.parrotGroupBox2.Controls.Add(this.legendaNieCheckBox);
+            this.parrotGroupBox2.Controls.Add(this.legendaTakCheckBox);
             this.parrotGroupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.parrotGroupBox2.Location = new System.Drawing.Point(546, 14);
             this.parrotGroupBox2.Margin = new System.Windows.Forms.Padding(2);
@@ -659,33 +659,33 @@ namespace Welvevia
             this.parrotGroupBox2.Text = "pokazuj osoby z danym typem blankietu";
             this.parrotGroupBox2.TextColor = System.Drawing.Color.DodgerBlue;
             // 
-            // checkBox5
+            // legendaNieCheckBox
             // 
-            this.checkBox5.AutoSize = true;
-            this.checkBox5.Enabled = false;
-            this.checkBox5.Location = new System.Drawing.Point(261, 37);
-            this.checkBox5.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox5.Name = "checkBox5";
-            this.checkBox5.Size = new System.Drawing.Size(49, 21);
-            this.checkBox5.TabIndex = 185;
-            this.checkBox5.TabStop = false;
-            this.checkBox5.Text = "nie";
-            this.checkBox5.UseVisualStyleBackColor = true;
+            this.legendaNieCheckBox.AutoSize = true;
+            this.legendaNieCheckBox.Enabled = false;
+            this.legendaNieCheckBox.Location = new System.Drawing.Point(261, 37);
+            this.legendaNieCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.legendaNieCheckBox.Name = "legendaNieCheckBox";
+            this.legendaNieCheckBox.Size = new System.Drawing.Size(49, 21);
+            this.legendaNieCheckBox.TabIndex = 185;
+            this.legendaNieCheckBox.TabStop = false;
+            this.legendaNieCheckBox.Text = "nie";
+            this.legendaNieCheckBox.UseVisualStyleBackColor = true;
             // 
-            // checkBox6
+            // legendaTakCheckBox
             // 
-            this.checkBox6.AutoSize = true;
-            this.checkBox6.Checked = true;
-            this.checkBox6.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBox6.Enabled = false;
-            this.checkBox6.Location = new System.Drawing.Point(97, 37);
-            this.checkBox6.Margin = new System.Windows.Forms.Padding(2);
-            this.checkBox6.Name = "checkBox6";
-            this.checkBox6.Size = new System.Drawing.Size(49, 21);
-            this.checkBox6.TabIndex = 184;
-            this.checkBox6.TabStop = false;
-            this.checkBox6.Text = "tak";
-            this.checkBox6.UseVisualStyleBackColor = true;
+            this.legendaTakCheckBox.AutoSize = true;
+            this.legendaTakCheckBox.Checked = true;
+            this.legendaTakCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.legendaTakCheckBox.Enabled = false;
+            this.legendaTakCheckBox.Location = new System.Drawing.Point(97, 37);
+            this.legendaTakCheckBox.Margin = new System.Windows.Forms.Padding(2);
+            this.legendaTakCheckBox.Name = "legendaTakCheckBox";
+            this.legendaTakCheckBox.Size = new System.Drawing.Size(49, 21);
+            this.legendaTakCheckBox.TabIndex = 184;
+            this.legendaTakCheckBox.TabStop = false;
+            this.legendaTakCheckBox.Text = "tak";
+            this.legendaTakCheckBox.UseVisualStyleBackColor = true;
             // 
             // FormFiltry
             // 
