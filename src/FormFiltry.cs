@@ -30,9 +30,9 @@ namespace Welvevia
         private CheckBox legendaSpelnionyCheckBox;
         private CheckBox legendaNiespelnionyCheckBox;
         private CheckBox legendaNiezaleznieCheckBox;
-        private ParrotGroupBox parrotGroupBox1;
+        private ParrotGroupBox warunkiGroupBox;
         public CheckedListBox blankietyCheckedListBox;
-        private ParrotGroupBox parrotGroupBox2;
+        private ParrotGroupBox blankietyGroupBox;
         private CheckBox legendaNieCheckBox;
         private CheckBox legendaTakCheckBox;
         private string currentFilters = "";
@@ -375,13 +375,13 @@ namespace Welvevia
             this.legendaSpelnionyCheckBox = new System.Windows.Forms.CheckBox();
             this.legendaNiespelnionyCheckBox = new System.Windows.Forms.CheckBox();
             this.legendaNiezaleznieCheckBox = new System.Windows.Forms.CheckBox();
-            this.parrotGroupBox1 = new ReaLTaiizor.Controls.ParrotGroupBox();
+            this.warunkiGroupBox = new ReaLTaiizor.Controls.ParrotGroupBox();
             this.blankietyCheckedListBox = new System.Windows.Forms.CheckedListBox();
-            this.parrotGroupBox2 = new ReaLTaiizor.Controls.ParrotGroupBox();
+            this.blankietyGroupBox = new ReaLTaiizor.Controls.ParrotGroupBox();
             this.legendaNieCheckBox = new System.Windows.Forms.CheckBox();
             this.legendaTakCheckBox = new System.Windows.Forms.CheckBox();
-            this.parrotGroupBox1.SuspendLayout();
-            this.parrotGroupBox2.SuspendLayout();
+            this.warunkiGroupBox.SuspendLayout();
+            this.blankietyGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // cancelButton
@@ -602,33 +602,33 @@ namespace Welvevia
             this.legendaNiezaleznieCheckBox.Text = "niezależnie od stanu";
             this.legendaNiezaleznieCheckBox.UseVisualStyleBackColor = true;
             // 
-            // parrotGroupBox1
+            // warunkiGroupBox
             // 
-            this.parrotGroupBox1.BorderColor = System.Drawing.Color.DodgerBlue;
-            this.parrotGroupBox1.BorderWidth = 1;
-            this.parrotGroupBox1.Controls.Add(this.niewydrukowanaCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.naSerwerzeCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.legendaNiezaleznieCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.brakLegitymacjiCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.legendaNiespelnionyCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.brakZdjeciaCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.legendaSpelnionyCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.daneArchiwalneCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.brakMIFARECheckBox);
-            this.parrotGroupBox1.Controls.Add(this.brakBlankietuCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.koniecWaznosciCheckBox);
-            this.parrotGroupBox1.Controls.Add(this.niewaznaCheckBox);
-            this.parrotGroupBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.parrotGroupBox1.Location = new System.Drawing.Point(11, 11);
-            this.parrotGroupBox1.Margin = new System.Windows.Forms.Padding(2);
-            this.parrotGroupBox1.Name = "parrotGroupBox1";
-            this.parrotGroupBox1.Padding = new System.Windows.Forms.Padding(2);
-            this.parrotGroupBox1.ShowText = true;
-            this.parrotGroupBox1.Size = new System.Drawing.Size(496, 397);
-            this.parrotGroupBox1.TabIndex = 187;
-            this.parrotGroupBox1.TabStop = false;
-            this.parrotGroupBox1.Text = "pokazuj jeśli warukek dotyczący osoby lub najnowszej legitymacji";
-            this.parrotGroupBox1.TextColor = System.Drawing.Color.DodgerBlue;
+            this.warunkiGroupBox.BorderColor = System.Drawing.Color.DodgerBlue;
+            this.warunkiGroupBox.BorderWidth = 1;
+            this.warunkiGroupBox.Controls.Add(this.niewydrukowanaCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.naSerwerzeCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.legendaNiezaleznieCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.brakLegitymacjiCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.legendaNiespelnionyCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.brakZdjeciaCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.legendaSpelnionyCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.daneArchiwalneCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.brakMIFARECheckBox);
+            this.warunkiGroupBox.Controls.Add(this.brakBlankietuCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.koniecWaznosciCheckBox);
+            this.warunkiGroupBox.Controls.Add(this.niewaznaCheckBox);
+            this.warunkiGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.warunkiGroupBox.Location = new System.Drawing.Point(11, 11);
+            this.warunkiGroupBox.Margin = new System.Windows.Forms.Padding(2);
+            this.warunkiGroupBox.Name = "warunkiGroupBox";
+            this.warunkiGroupBox.Padding = new System.Windows.Forms.Padding(2);
+            this.warunkiGroupBox.ShowText = true;
+            this.warunkiGroupBox.Size = new System.Drawing.Size(496, 397);
+            this.warunkiGroupBox.TabIndex = 187;
+            this.warunkiGroupBox.TabStop = false;
+            this.warunkiGroupBox.Text = "pokazuj jeśli warukek dotyczący osoby lub najnowszej legitymacji";
+            this.warunkiGroupBox.TextColor = System.Drawing.Color.DodgerBlue;
             // 
             // blankietyCheckedListBox
             // 
@@ -640,24 +640,24 @@ namespace Welvevia
             this.blankietyCheckedListBox.Size = new System.Drawing.Size(376, 172);
             this.blankietyCheckedListBox.TabIndex = 189;
             // 
-            // parrotGroupBox2
+            // blankietyGroupBox
             // 
-            this.parrotGroupBox2.BorderColor = System.Drawing.Color.DodgerBlue;
-            this.parrotGroupBox2.BorderWidth = 1;
-            this.parrotGroupBox2.Controls.Add(this.blankietyCheckedListBox);
-            this.parrotGroupBox2.Controls.Add(this.legendaNieCheckBox);
-            this.parrotGroupBox2.Controls.Add(this.legendaTakCheckBox);
-            this.parrotGroupBox2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-            this.parrotGroupBox2.Location = new System.Drawing.Point(546, 14);
-            this.parrotGroupBox2.Margin = new System.Windows.Forms.Padding(2);
-            this.parrotGroupBox2.Name = "parrotGroupBox2";
-            this.parrotGroupBox2.Padding = new System.Windows.Forms.Padding(2);
-            this.parrotGroupBox2.ShowText = true;
-            this.parrotGroupBox2.Size = new System.Drawing.Size(400, 259);
-            this.parrotGroupBox2.TabIndex = 190;
-            this.parrotGroupBox2.TabStop = false;
-            this.parrotGroupBox2.Text = "pokazuj osoby z danym typem blankietu";
-            this.parrotGroupBox2.TextColor = System.Drawing.Color.DodgerBlue;
+            this.blankietyGroupBox.BorderColor = System.Drawing.Color.DodgerBlue;
+            this.blankietyGroupBox.BorderWidth = 1;
+            this.blankietyGroupBox.Controls.Add(this.blankietyCheckedListBox);
+            this.blankietyGroupBox.Controls.Add(this.legendaNieCheckBox);
+            this.blankietyGroupBox.Controls.Add(this.legendaTakCheckBox);
+            this.blankietyGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.blankietyGroupBox.Location = new System.Drawing.Point(546, 14);
+            this.blankietyGroupBox.Margin = new System.Windows.Forms.Padding(2);
+            this.blankietyGroupBox.Name = "blankietyGroupBox";
+            this.blankietyGroupBox.Padding = new System.Windows.Forms.Padding(2);
+            this.blankietyGroupBox.ShowText = true;
+            this.blankietyGroupBox.Size = new System.Drawing.Size(400, 259);
+            this.blankietyGroupBox.TabIndex = 190;
+            this.blankietyGroupBox.TabStop = false;
+            this.blankietyGroupBox.Text = "pokazuj osoby z danym typem blankietu";
+            this.blankietyGroupBox.TextColor = System.Drawing.Color.DodgerBlue;
             // 
             // legendaNieCheckBox
             // 
@@ -696,8 +696,8 @@ namespace Welvevia
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.OKButton);
             this.Controls.Add(this.HiddenOKbutton);
-            this.Controls.Add(this.parrotGroupBox2);
-            this.Controls.Add(this.parrotGroupBox1);
+            this.Controls.Add(this.blankietyGroupBox);
+            this.Controls.Add(this.warunkiGroupBox);
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -705,10 +705,10 @@ namespace Welvevia
             this.Text = "Filtry";
             this.Load += new System.EventHandler(this.FormFiltry_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormFiltry_KeyDown);
-            this.parrotGroupBox1.ResumeLayout(false);
-            this.parrotGroupBox1.PerformLayout();
-            this.parrotGroupBox2.ResumeLayout(false);
-            this.parrotGroupBox2.PerformLayout();
+            this.warunkiGroupBox.ResumeLayout(false);
+            this.warunkiGroupBox.PerformLayout();
+            this.blankietyGroupBox.ResumeLayout(false);
+            this.blankietyGroupBox.PerformLayout();
             this.ResumeLayout(false);
         }
     }
