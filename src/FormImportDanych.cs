@@ -17,7 +17,7 @@ namespace Welvevia
         private string importEXE = "import_osob.exe";
         private List<string> blankietyName = new List<string>();
 
-        public bool dataModyfiy;
+        public bool dataModified;
 
         private IContainer components;
         private HopeRoundButton okButton;
@@ -70,7 +70,7 @@ namespace Welvevia
             BlankietylistBox.SelectedItem = Konfiguracja.GetBlankietOpis(Konfiguracja.DefBlankiet, false);
 
             // The caller reads this after the dialog closes to learn whether any import succeeded.
-            dataModyfiy = false;
+            dataModified = false;
 
             rbFile.Checked = Konfiguracja.getBool("import - rbFile");
             rbNow.Checked = Konfiguracja.getBool("import - rbNow");
@@ -227,7 +227,7 @@ namespace Welvevia
             process.WaitForExit();
             if (process.ExitCode == 0)
             {
-                dataModyfiy = true;
+                dataModified = true;
             }
 
 

@@ -68,13 +68,13 @@ namespace Welvevia.Tests
             using (var f = Import(csv, ignoreMissing: false))
             {
                 Assert.Contains("Wiersz 2 (Piotr Zielony): brak zdj", TestApp.Get<TextBox>(f, "stderrTextBox").Text);
-                Assert.False(f.dataModyfiy);
+                Assert.False(f.dataModified);
                 Assert.Equal(0, TestApp.Count("osoby"));
             }
             using (var f = Import(csv, ignoreMissing: true))
             {
                 Assert.Contains("Piotr Zielony", TestApp.Get<TextBox>(f, "stdouttextBox").Text);
-                Assert.True(f.dataModyfiy);
+                Assert.True(f.dataModified);
                 Assert.Equal(1, TestApp.Count("osoby", "nazwisko = 'Zielony' and zdjecie is null and rodzaj = 'U1'"));
             }
             // more rejected rows than the error pipe holds while standard output is read
@@ -91,7 +91,7 @@ namespace Welvevia.Tests
             using (var f = Import(xlsx, ignoreMissing: true))
             {
                 Assert.Contains("format pliku: dane.xlsx", TestApp.Get<TextBox>(f, "stderrTextBox").Text);
-                Assert.False(f.dataModyfiy);
+                Assert.False(f.dataModified);
                 Assert.Equal(0, TestApp.Count("osoby"));
             }
             // no card type chosen: the person is asked for one
