@@ -365,7 +365,7 @@ namespace Welvevia
             Cursor.Current = Cursors.WaitCursor;
             Application.UseWaitCursor = true;
 
-            // Keyed by grid row index. The loop at 360 reads the @os parameter back by the same
+            // Keyed by grid row index. The loop below reads the @os parameter back by the same
             // index, so no grid row may be added or removed between the two loops.
             Dictionary<long, (string, Dictionary<string, string>)> rowsAndCmds = new Dictionary<long, (string, Dictionary<string, string>)>();
 
@@ -387,7 +387,7 @@ namespace Welvevia
                 rowsAndCmds.Add(r.Index, (cmdSetArch, new Dictionary<string, string> { 
                             { "@os", osid } }));            
             }
-            // Card image file names must be read before the loop at 360 sets
+            // Card image file names must be read before the loop below sets
             // legitymacje_details.zdjecie to NULL, or they could no longer be found.
             zdjeciaOsob.AddRange(DBgetLegitImgFilenames(osobyIds));
             osobyBinder.EndEdit();
@@ -681,7 +681,7 @@ namespace Welvevia
         {
             scrollingMode = false;
             legFromGrid = osobyDataGridView.CurrentRow?.Cells["legit_id"]?.Value?.ToString();
-            // A person without a card gets "-1" so Convert.ToInt32 at 610 has a number to parse.
+            // A person without a card gets "-1" so Convert.ToInt32 below has a number to parse.
             if (String.IsNullOrEmpty(legFromGrid)) { legFromGrid = "-1"; }
             // With no current row the value is null, and Convert.ToInt32 gives 0.
             int currosoba_id = Convert.ToInt32 (osobyDataGridView.CurrentRow?.Cells["osoba_id"]?.Value);
