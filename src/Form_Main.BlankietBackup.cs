@@ -1,12 +1,6 @@
-using Newtonsoft.Json.Linq;
-using ReaLTaiizor.Controls;
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.IO;
-using System.IO.Compression;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Welvevia {

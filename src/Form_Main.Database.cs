@@ -1,19 +1,8 @@
 using System;
 using System.Data;
-using System.Data.Common;
 using System.Collections.Generic;
-using System.Linq;
-using System.Runtime;
 using System.Windows.Forms;
 using System.Data.SQLite;
-
-using Timer = System.Windows.Forms.Timer;
-
-using Newtonsoft.Json;
-using System.Net.Http;
-using ICSharpCode.SharpZipLib.Zip;
-using ReaLTaiizor.Controls;
-using System.Drawing.Imaging;
 
 namespace Welvevia
 {

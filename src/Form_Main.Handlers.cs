@@ -1,18 +1,8 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
-using ReaLTaiizor.Colors;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using ReaLTaiizor.Controls;
-using System.Linq;
-using System.Net.NetworkInformation;
-using ICSharpCode.SharpZipLib.Zip;
-using System.Net.Sockets;
-using System.Security;
-using System.Timers;
 
 namespace Welvevia
 {

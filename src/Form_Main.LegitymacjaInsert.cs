@@ -1,13 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SQLite;
-using System.IO.Compression;
-using System.Net.NetworkInformation;
-using System.Windows.Forms;
-using ICSharpCode.SharpZipLib.Zip;
-using Newtonsoft.Json;
-using System.Linq.Expressions;
-using System.ComponentModel.Design.Serialization;
 
 namespace Welvevia
 {
