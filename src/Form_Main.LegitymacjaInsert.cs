@@ -20,11 +20,9 @@ namespace Welvevia
             {
                 try
                 {
-                    var legitLastInsertId = connection.LastInsertRowId;
-
                     legitymacjeAdapter.InsertCommand.CommandText = "INSERT INTO legitymacje (nr_legit, wydana, osoba_id) VALUES (@nr_legit, @wydana, @osoba_id)";
                     legitymacjeAdapter.InsertCommand.Parameters.AddWithValue("@nr_legit", nr_legit);
-                    legitymacjeAdapter.InsertCommand.Parameters.AddWithValue("@wydana", wydana == null ? null : wydana);
+                    legitymacjeAdapter.InsertCommand.Parameters.AddWithValue("@wydana", wydana);
                     long osobaId = (long)dtrowOsoba["osoba_id"];
                     legitymacjeAdapter.InsertCommand.Parameters.AddWithValue("@osoba_id", osobaId);
                     int result;
