@@ -19,7 +19,7 @@ namespace Welvevia
             string osoba_id_edit = dgvr.Cells["osoba_id"].Value.ToString();
 
             string imie = dgvr.Cells["Imię"].Value.ToString();
-            string nazwisko = dgvr.Cells["Nazwisko"].Value.ToString(); ;
+            string nazwisko = dgvr.Cells["Nazwisko"].Value.ToString();
             string pesel = dgvr.Cells["PESEL"].Value.ToString();
             string rodzaj = dgvr.Cells["rodzaj"].Value.ToString();
             // These casts unbox directly, so a DBNull in either column throws.
@@ -497,7 +497,6 @@ namespace Welvevia
                 return;
             }
             row["osoba_id"] = osoba_id_insert;
-            var x=row.RowState;
             // Accepted after osoba_id is set, so the row counts as unchanged and matches the
             // database.
             row.AcceptChanges();
@@ -602,7 +601,6 @@ namespace Welvevia
             }
 
             rowLegit["legit_id"] = legit_id_insert;
-            _=rowLegit.RowState;
             rowLegit.AcceptChanges();
 
             ColorLegitymacje();
