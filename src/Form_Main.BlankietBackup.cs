@@ -12,16 +12,16 @@ namespace Welvevia {
 			if(osobyDataGridView.SelectedRows.Count != 1) { return; }       // zabezpieczenie przed wielokrotnym zaznaczeniem (tylko ostatni zaznaczony zostanie przetworzony)
 			var selrow = osobyDataGridView.SelectedRows[0];                 // aktualna zaznaczona osoba
 			int idx = selrow.Index;
-			var ds = ((DataRowView)selrow.DataBoundItem).Row;               // powiąż DataRow z osobą (aby potem można go było zaakceptować)
+			var rowOsoba = ((DataRowView)selrow.DataBoundItem).Row;         // powiąż DataRow z osobą (aby potem można go było zaakceptować)
 			string oid = selrow.Cells["osoba_id"].Value.ToString();         // id osoby
 			if(selrow.Cells["legit_id"]?.Value == DBNull.Value) { return; } // osoba nie ma żadnej legitymacji (tego wiersza to nie powinno nigdy warunkować, jeśli metoda jest dobrze stworzona i blankiet wyzwalany metodami UI)
 			var legit_id = (long)selrow.Cells["legit_id"].Value;
-			var dl = GetActiveLegitRow(legit_id);                       // powiąż DataRow z legitymacją osoby (aby potem można go było zaakceptować)
-			if(dl == null) { return; }                                      // legitymacja spoza aktywnego widoku
+			var rowLegit = GetActiveLegitRow(legit_id);                 // powiąż DataRow z legitymacją osoby (aby potem można go było zaakceptować)
+			if(rowLegit == null) { return; }                                // legitymacja spoza aktywnego widoku
 			// Stays null when the card had no blank before.
 			long? stary_blan = null;
-			if(dl["blankiet_id"] != DBNull.Value) {
-				stary_blan = (long)dl["blankiet_id"];
+			if(rowLegit["blankiet_id"] != DBNull.Value) {
+				stary_blan = (long)rowLegit["blankiet_id"];
 			}
 			var new_blan = dialog.blankietID;
 			// The database is written first; the grid rows change only after it succeeds.
@@ -30,21 +30,21 @@ namespace Welvevia {
 					"Przypisanie blankietu legitymacji", 3600);
 				return;
 			}
-			dl["blankiet_id"] = new_blan;
-			dl["Nr blankietu"] = dialog.NrBlankietu;
+			rowLegit["blankiet_id"] = new_blan;
+			rowLegit["Nr blankietu"] = dialog.NrBlankietu;
 			// The mifare value is reset whenever a blank is assigned.
-			dl["mifare"] = DBNull.Value;
-			dl["Partia blankietu"] = dialog.partia;
-			dl["rodzaj_blankietu"] = dialog.rodzaj;
+			rowLegit["mifare"] = DBNull.Value;
+			rowLegit["Partia blankietu"] = dialog.partia;
+			rowLegit["rodzaj_blankietu"] = dialog.rodzaj;
 			legitymacjeBinder.EndEdit();
 			// Marks the edited card row as unchanged so it is not treated as a pending edit.
-			dl.AcceptChanges();
+			rowLegit.AcceptChanges();
 			selrow.Cells["nr_blankietu"].Value = dialog.NrBlankietu;
 			selrow.Cells["mifare"].Value = null;
 			// The person's active card count goes up by one when the card had no blank before.
 			if(stary_blan == null) { selrow.Cells["aktywne_legit"].Value = Convert.ToInt32(selrow.Cells["aktywne_legit"].Value) + 1; }
 			osobyBinder.EndEdit();
-			ds.AcceptChanges();
+			rowOsoba.AcceptChanges();
 			var vis = DBOsobaMatchSqlFilter(oid);
 			// A null result is handled the same as no match, and the person is removed from the
 			// view.
@@ -52,8 +52,8 @@ namespace Welvevia {
 				ColorOsoby(selrow);
 			} else {
 				osobyDataGridView.CurrentCell = null; // as in edytujButton_Click
-				ds.Delete();
-				ds.AcceptChanges();
+				rowOsoba.Delete();
+				rowOsoba.AcceptChanges();
 				osobyDataGridView.ClearSelection();
 				ColorOsoby(false);
 				// After removal the same index points to the following row, or lies past the end
@@ -160,9 +160,9 @@ namespace Welvevia {
 		private void przywróćToolStripMenuItem_Click(object sender, EventArgs e) {
 			string data_base_dir = Path.GetDirectoryName(Konfiguracja.DbSqliteMultiBasePathfilename ?? Konfiguracja.DbSqlitePathfilename);
 			string data_base_name = Path.GetFileName(Konfiguracja.DbSqliteMultiBasePathfilename ?? Konfiguracja.DbSqlitePathfilename);
-			var saveTitle = "Przywracanie kopii bazy danych";
+			var restoreTitle = "Przywracanie kopii bazy danych";
 			var DialogOpen = new OpenFileDialog();
-			DialogOpen.Filter = @"Pliki kopii zapasowej Welvevia (*.kbk)|*.kbk"; DialogOpen.Title = saveTitle; DialogOpen.RestoreDirectory = true;
+			DialogOpen.Filter = @"Pliki kopii zapasowej Welvevia (*.kbk)|*.kbk"; DialogOpen.Title = restoreTitle; DialogOpen.RestoreDirectory = true;
 			if(DialogOpen.ShowDialog() != DialogResult.OK) { return; }
 			var filename = DialogOpen.FileName;
 			if(connection?.State == ConnectionState.Open) { connection.Close(); }
@@ -187,9 +187,9 @@ namespace Welvevia {
 				var data_base_path = Path.Combine(data_base_dir, data_base_name);
 				if(File.Exists(data_base_path)) { File.Delete(data_base_path); }
 				File.Move(Path.Combine(data_base_dir, backuped_db_name), data_base_path);
-				MessageBoxTimeoutInfo("Baza danych odtworzona, nastąpi restart programu", saveTitle, 10);
+				MessageBoxTimeoutInfo("Baza danych odtworzona, nastąpi restart programu", restoreTitle, 10);
 			} catch(Exception) {
-				MessageBoxTimeoutError("Błąd przywracania kopii zapasowej!", saveTitle, 90);
+				MessageBoxTimeoutError("Błąd przywracania kopii zapasowej!", restoreTitle, 90);
 			} finally {
 				Application.UseWaitCursor = false;
 				Cursor.Current = Cursors.Default;
