@@ -11,17 +11,6 @@ namespace ReaLTaiizor.Util
     public enum HopeButtonType { Primary, Success, Info, Warning, Danger, Freedom }
 }
 
-// The designers import these two namespaces and use nothing from them.
-namespace ReaLTaiizor.Colors
-{
-    internal static class Namespace { }
-}
-
-namespace ReaLTaiizor.Forms
-{
-    internal static class Namespace { }
-}
-
 namespace ReaLTaiizor.Controls
 {
     /// <summary>A button painted in PrimaryColor with its text in TextColor, enabled or not.</summary>
@@ -47,10 +36,6 @@ namespace ReaLTaiizor.Controls
             TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, TextColor,
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
         }
-    }
-
-    public class MoonButton : Button
-    {
     }
 
     /// <summary>A plain check box; the colours of its states are kept, the box draws as WinForms does.</summary>
